@@ -17,6 +17,41 @@ namespace BrateTro
     public partial class FormEnroll : Office2007Form
     {
         /// <summary>
+        /// The eye being enrolled, "Left", "Right" or "Both"; btnSaveCode_Click stores that eye.
+        /// </summary>
+        private string iEyeMode;
+        private string _UserID;
+        /// <summary>
+        /// Enrollment images are written under the program's own folder.
+        /// </summary>
+        private string m_EnrollImagePath = Application.StartupPath;
+        private object leftIrisCode1, leftIrisCode2, rightIrisCode1, rightIrisCode2;
+        private IAiCamIrisLib.iCamIrisClass m_iCamIrisClass = new IAiCamIrisLib.iCamIrisClass();
+        private int m_UserCountCount;
+        /// <summary>
+        /// Row position in the match list to user Id, filled by CreateList.
+        /// </summary>
+        private Hashtable m_htblUsers;
+
+        /// <summary>
+        /// Lists the collected people and builds the match list from their stored templates.
+        /// </summary>
+        private void FormEnroll_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                curDataTable = UserIrisDB.GetAllUsers();
+                dataGridView1.DataSource = curDataTable;
+                CreateList(UserIrisDB.GetAllUserCodesSY());
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("人员列表加载失败：" + ex.Message);
+            }
+            SetCtrStateInit();
+        }
+
+        /// <summary>
         /// Starts a left-eye capture for the selected grid row. The result does not come back here;
         /// it arrives later in axMiveNixIrisCtrl1_StringEnrollLeftIrisEvent.
         /// </summary>
@@ -67,6 +102,33 @@ namespace BrateTro
                 axMiveNixIrisCtrl1.EnrollSteps = 2;
 
                 retVal = axMiveNixIrisCtrl1.BioIDEnrollRightIris();
+                if (retVal != 1)
+                {
+                    System.Media.SoundPlayer player = new System.Media.SoundPlayer("StartEnrollFailure.wav");
+                    player.Play();                    OnIrisCpatureFailure();
+                    MessageBox.Show("启动采集失败：" + retVal.ToString());                }
+            }catch (Exception ex)
+            {
+                System.Media.SoundPlayer player = new System.Media.SoundPlayer("StartEnrollFailure.wav");
+                player.Play();                OnIrisCpatureFailure();
+                MessageBox.Show("启动采集失败：" + ex.Message);            }
+        }
+
+        /// <summary>
+        /// Same flow for both eyes at once; the result arrives in
+        /// axMiveNixIrisCtrl1_StringEnrollBothIrisEvent.
+        /// </summary>
+        private void btnRegIris_Click(object sender, EventArgs e)
+        {
+            try{
+                iEyeMode = "Both";
+                SetCtrStateWorking();
+                DataGridViewCell cell = dataGridView1.SelectedRows[0].Cells[0];                _UserID = localEndPointSN + "-" + Convert.ToString(cell.Value);
+                                int retVal = 0;
+
+                axMiveNixIrisCtrl1.EnrollSteps = 2;
+
+                retVal = axMiveNixIrisCtrl1.BioIDEnrollBothIris();
                 if (retVal != 1)
                 {
                     System.Media.SoundPlayer player = new System.Media.SoundPlayer("StartEnrollFailure.wav");
@@ -406,10 +468,10 @@ namespace BrateTro
                     // 转换图像数据格式
                     byte[] imgDataSY = BitmapFactory.ImageToRaw8BitByteArray(bmpL1, ref iWidth, ref iHeight);
                     // CreateLongIrisCode reports success with 0, unlike the control, which uses 1.
-                    iRetL = m_iCamIrisClass.CreateLongIrisCode(imgDataSY, ref leftIrisCode1);
+                    iRetL = m_iCamIrisClass.CreateLongIrisCode(imgDataSY, out leftIrisCode1);
 
                     byte[] imgDataSY1 = BitmapFactory.ImageToRaw8BitByteArray(bmpL2, ref iWidth, ref iHeight);
-                    iRetL1 = m_iCamIrisClass.CreateLongIrisCode(imgDataSY1, ref leftIrisCode2);
+                    iRetL1 = m_iCamIrisClass.CreateLongIrisCode(imgDataSY1, out leftIrisCode2);
 
                     // Both codes must succeed. Otherwise the picture boxes stay empty and Save
                     // stays disabled, so a failed capture cannot be saved.
@@ -493,10 +555,10 @@ namespace BrateTro
                     // 转换图像数据格式
                     byte[] imgDataSY = BitmapFactory.ImageToRaw8BitByteArray(bmpR1, ref iWidth, ref iHeight);
                     // Success from CreateLongIrisCode is 0, not 1.
-                    iRetR = m_iCamIrisClass.CreateLongIrisCode(imgDataSY, ref rightIrisCode1);
+                    iRetR = m_iCamIrisClass.CreateLongIrisCode(imgDataSY, out rightIrisCode1);
 
                     byte[] imgDataSY1 = BitmapFactory.ImageToRaw8BitByteArray(bmpR2, ref iWidth, ref iHeight);
-                    iRetR1 = m_iCamIrisClass.CreateLongIrisCode(imgDataSY1, ref rightIrisCode2);
+                    iRetR1 = m_iCamIrisClass.CreateLongIrisCode(imgDataSY1, out rightIrisCode2);
 
                     // Both right-eye codes must succeed before anything is shown or Save is
                     // enabled.
@@ -577,16 +639,16 @@ namespace BrateTro
 
                     // 转换图像数据格式
                     byte[] imgDataSY = BitmapFactory.ImageToRaw8BitByteArray(bmpL1, ref iWidth, ref iHeight);
-                    iRetL = m_iCamIrisClass.CreateLongIrisCode(imgDataSY, ref leftIrisCode1);
+                    iRetL = m_iCamIrisClass.CreateLongIrisCode(imgDataSY, out leftIrisCode1);
 
                     byte[] imgDataSY1 = BitmapFactory.ImageToRaw8BitByteArray(bmpL2, ref iWidth, ref iHeight);
-                    iRetL1 = m_iCamIrisClass.CreateLongIrisCode(imgDataSY1, ref leftIrisCode2);
+                    iRetL1 = m_iCamIrisClass.CreateLongIrisCode(imgDataSY1, out leftIrisCode2);
 
                     byte[] imgDataSY2 = BitmapFactory.ImageToRaw8BitByteArray(bmpR1, ref iWidth, ref iHeight);
-                    iRetR = m_iCamIrisClass.CreateLongIrisCode(imgDataSY2, ref rightIrisCode1);
+                    iRetR = m_iCamIrisClass.CreateLongIrisCode(imgDataSY2, out rightIrisCode1);
 
                     byte[] imgDataSY3 = BitmapFactory.ImageToRaw8BitByteArray(bmpR2, ref iWidth, ref iHeight);
-                    iRetR1 = m_iCamIrisClass.CreateLongIrisCode(imgDataSY3, ref rightIrisCode2);
+                    iRetR1 = m_iCamIrisClass.CreateLongIrisCode(imgDataSY3, out rightIrisCode2);
 
                     // One failed code discards all four, so the user must recapture both eyes.
                     if (iRetL == 0 && iRetL1 == 0 && iRetR == 0 && iRetR1 == 0)
@@ -645,7 +707,34 @@ namespace BrateTro
 
         //匹配返回信息
         private void axMiveNixIrisCtrl1_BioIDMatchIrisEvent(object sender, AxIxvoVia._DMiveNixIrisCtrlEvents_BioIDMatchIrisEventEvent e)
-        {                    }
+        {
+            try
+            {
+                // matchResult 1 is a match; recordID is the matched entry of strIrisData, which
+                // GetUserForIndex maps to its user. The user's row is selected and shown.
+                if (e.matchResult == 1)
+                {
+                    string ID = GetUserForIndex(e.recordID);
+                    foreach (DataGridViewRow row in dataGridView1.Rows)
+                    {
+                        if (Convert.ToString(row.Cells[0].Value) == ID)
+                        {
+                            OnIrisMatchSuccess();
+                            dataGridView1.CurrentCell = row.Cells[0];
+                            dataGridView1_CellClick(dataGridView1, new DataGridViewCellEventArgs(0, row.Index));
+                            lbTips.Text = "识别成功：" + Convert.ToString(row.Cells[1].Value);
+                            return;
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog(MethodInfo.GetCurrentMethod().DeclaringType, "MatchError:" + ex.Message);
+            }
+            OnIrisMatchFailure();
+            lbTips.Text = "识别失败：未找到匹配的人员！";
+        }
 
         /// <summary>
         /// Enables Save after a two-eye capture. The single-eye register buttons stay disabled from

@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 
-using OBNOLIA;
-
 using System.Threading;
 using System.Runtime.InteropServices;  //引用该命名空间使用 Dllimport属性
 using System.Data.SqlClient;
@@ -370,6 +368,11 @@ namespace BrateTro
         /// </summary>
         [DllImport("mpr.dll")]
         public static extern uint WNetCancelConnection2(string lpName, uint dwFlags, bool fForce);
+
+        public FormEnroll()
+        {
+            InitializeComponent();
+        }
 
         /// <summary>
         /// Designer-owned components are released only on an explicit dispose. A finalizer call

@@ -1,9 +1,7 @@
-using BrateTro.irisDb.DAO;
 using BrateTro.irisDb.model;
 using BrateTro.insertForm.collection;
 using BrateTro.insertForm.sysSetting;
 using BrateTro.irisDb;
-using BrateTro.util;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -215,6 +213,7 @@ namespace BrateTro.insertForm
                 if (this.txt_edit_dept.Text.Trim() == "")
                 {
                     MessageBox.Show("部门信息不能为空", "提示");
+                    return;
                 }
                 //证件号不能为空,则验证证件号格式
                 if (this.txt_edit_idCardNo.Text != "" && this.txt_edit_idCardNo.Text.Trim() != idCardNoBefore)
@@ -252,7 +251,7 @@ namespace BrateTro.insertForm
                     {
                         string birthday = "";
                         if (this.txt_edit_idCardNo.Text.Length == 15)
-                            birthday = ("19" + this.txt_edit_idCardNo.Text.Substring(6, 6)).Insert(2, "-").Insert(5, "-");
+                            birthday = ("19" + this.txt_edit_idCardNo.Text.Substring(6, 6)).Insert(4, "-").Insert(7, "-");
                         else if (this.txt_edit_idCardNo.Text.Length == 18)
                             birthday = this.txt_edit_idCardNo.Text.Substring(6, 8).Insert(4, "-").Insert(7, "-");
                         //如果填写生日与身份证中的生日不一致 则弹窗提示

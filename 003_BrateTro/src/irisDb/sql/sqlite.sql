@@ -1,0 +1,87 @@
+CREATE TABLE sys_person (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    CREATETIME DATETIME,
+    UPDATETIME DATETIME,
+    NAME TEXT,
+    SEX TEXT,
+    DEPTID INTEGER,
+    ID_CARD_NO TEXT,
+    REMARKS TEXT,
+    NATION TEXT,
+    BIRTHDAY DATE,
+    PHOTO_DATA TEXT,
+    STAFF_NO TEXT,
+    ADDR TEXT,
+    COLL_TYPE TEXT,
+    CER_AUTH TEXT,
+    COLL_TIME DATETIME,
+    FLAG_UPLOAD TEXT DEFAULT '0'
+);
+
+CREATE TABLE iris_data (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    PERSON_ID INTEGER,
+    IRIS_L1 BLOB,
+    IRIS_R1 BLOB,
+    IRIS_L2 BLOB,
+    IRIS_R2 BLOB,
+    IMAGE_L1_DATA TEXT,
+    IMAGE_R1_DATA TEXT,
+    IMAGE_L2_DATA TEXT,
+    IMAGE_R2_DATA TEXT,
+    Q_L1 TEXT,
+    Q_R1 TEXT,
+    Q_L2 TEXT,
+    Q_R2 TEXT
+);
+
+CREATE TABLE sys_dept (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    PID INTEGER,
+    SIMPLENAME TEXT,
+    FULLNAME TEXT,
+    PIDS TEXT,
+    VERSION INTEGER,
+    NUM INTEGER,
+    TIPS TEXT
+);
+
+CREATE TABLE sys_device (
+    id INTEGER PRIMARY KEY AUTOINCREMENT,
+    device_code TEXT,
+    ip TEXT,
+    port TEXT,
+    remarks TEXT
+);
+
+CREATE TABLE sys_user (
+    id INTEGER PRIMARY KEY AUTOINCREMENT,
+    user_id TEXT,
+    name TEXT,
+    police_id TEXT,
+    user_number TEXT,
+    password TEXT,
+    user_type INTEGER,
+    creat_time DATETIME,
+    IsAdmin INTEGER,
+    IsSynch TEXT,
+    SynchMessage TEXT,
+    active INTEGER
+);
+
+INSERT INTO sys_user (user_id, name, password, user_type, creat_time, IsAdmin, active)
+VALUES ('admin', '管理员', '123456', 0, CURRENT_TIMESTAMP, 1, 1);
+
+CREATE TABLE user_iris (
+    ID TEXT PRIMARY KEY,
+    L_IRIS_SY BLOB,
+    R_IRIS_SY BLOB,
+    L_IRIS_CODE1 BLOB,
+    L_IRIS_CODE2 BLOB,
+    R_IRIS_CODE1 BLOB,
+    R_IRIS_CODE2 BLOB,
+    L_IMAGE1 TEXT,
+    L_IMAGE2 TEXT,
+    R_IMAGE1 TEXT,
+    R_IMAGE2 TEXT
+);

@@ -1,0 +1,35 @@
+using System;
+using System.Reflection;
+using System.Threading;
+using Xunit.Runners;
+
+/// <summary>
+/// Runs the tests in this process, so that the program's settings (Application.ExecutablePath + ".config")
+/// are this exe's copy of App.config. Prints "N passed, N failed" and exits non-zero on a failure.
+/// </summary>
+public static class TestRunner
+{
+    public static int Main(string[] args)
+    {
+        int passed = 0, failed = 0, skipped = 0;
+        ManualResetEvent done = new ManualResetEvent(false);
+        using (AssemblyRunner runner = AssemblyRunner.WithoutAppDomain(Assembly.GetExecutingAssembly().Location))
+        {
+            runner.OnTestPassed = info => { passed++; Console.WriteLine("PASS " + info.TestDisplayName); };
+            runner.OnTestSkipped = info => { skipped++; Console.WriteLine("SKIP " + info.TestDisplayName); };
+            runner.OnTestFailed = info =>
+            {
+                failed++;
+                Console.WriteLine("FAIL " + info.TestDisplayName + ": " + info.ExceptionMessage + Environment.NewLine + info.ExceptionStackTrace);
+            };
+            runner.OnExecutionComplete = info => done.Set();
+            runner.Start(args.Length > 0 ? args[0] : null, parallel: false);
+            done.WaitOne();
+            while (runner.Status != AssemblyRunnerStatus.Idle)
+                Thread.Sleep(50);
+        }
+        Console.WriteLine(passed + " passed, " + failed + " failed" + (skipped > 0 ? ", " + skipped + " skipped" : ""));
+        Environment.Exit(failed == 0 && passed > 0 ? 0 : 1);
+        return 0;
+    }
+}

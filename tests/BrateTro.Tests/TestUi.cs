@@ -1,0 +1,125 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using BrateTro;
+
+/// <summary>
+/// Test helpers: one UI thread for every test, the program's database opened once on a fresh file,
+/// and every MessageBox answered (from Answers, else OK/Yes) with its text kept in Messages.
+/// </summary>
+public static class TestUi
+{
+    public static readonly List<string> Messages = new List<string>();
+    public static readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
+    private static Form host;
+
+    private static void Start()
+    {
+        File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConfigHelper.GetAppConfig("sqliteFile")));
+        ManualResetEvent ready = new ManualResetEvent(false);
+        Thread thread = new Thread(() =>
+        {
+            host = new Form();
+            IntPtr handle = host.Handle;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 50;
+            timer.Tick += (s, e) => AnswerMessageBoxes();
+            timer.Start();
+            ready.Set();
+            Application.Run();
+        });
+        thread.SetApartmentState(ApartmentState.STA);
+        thread.IsBackground = true;
+        thread.Start();
+        ready.WaitOne();
+        Run(() => BrateTro.irisDb._SqliteHelper.OpenDB());
+    }
+
+    /// <summary>Runs the action on the UI thread and rethrows what it throws.</summary>
+    public static void Run(Action action)
+    {
+        lock (Answers)
+        {
+            if (host == null)
+                Start();
+        }
+        Exception error = null;
+        host.Invoke((MethodInvoker)(() =>
+        {
+            try { action(); }
+            catch (Exception ex) { error = ex; }
+        }));
+        if (error != null)
+            throw new Exception(error.Message, error);
+    }
+
+    public static T Run<T>(Func<T> func)
+    {
+        T result = default(T);
+        Run(() => { result = func(); });
+        return result;
+    }
+
+    /// <summary>Lets queued events run on the UI thread until the condition holds (at most 10 s).</summary>
+    public static bool WaitFor(Func<bool> condition)
+    {
+        DateTime end = DateTime.Now.AddSeconds(10);
+        while (!Run(condition))
+        {
+            if (DateTime.Now > end)
+                return false;
+            Run(() => Application.DoEvents());
+            Thread.Sleep(20);
+        }
+        return true;
+    }
+
+    /// <summary>Takes the message texts shown so far and clears the list.</summary>
+    public static List<string> TakeMessages()
+    {
+        lock (Messages)
+        {
+            List<string> taken = new List<string>(Messages);
+            Messages.Clear();
+            return taken;
+        }
+    }
+
+    public static T Find<T>(Control root, string name) where T : Control
+    {
+        return (T)root.Controls.Find(name, true)[0];
+    }
+
+    /// <summary>Logs in through FormLogin as the program starts it, and gives the main window.</summary>
+    public static FormMain Login()
+    {
+        if (FormMain.formMain != null && FormMain.formMain.Visible)
+            return FormMain.formMain;
+        Run(() =>
+        {
+            FormLogin login = new FormLogin();
+            login.Show();
+            Find<TextBox>(login, "txt_userId").Text = "admin";
+            Find<TextBox>(login, "txt_password").Text = "123456";
+            Find<Button>(login, "btn_login").PerformClick();
+        });
+        WaitFor(() => FormMain.formMain != null && FormMain.formMain.Visible);
+        return FormMain.formMain;
+    }
+
+    private static void AnswerMessageBoxes()
+    {
+        foreach (Form form in Application.OpenForms)
+        {
+            if (form.GetType().Name != "MessageBoxForm" || form.DialogResult != DialogResult.None)
+                continue;
+            string text = (string)form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+            lock (Messages)
+                Messages.Add(text);
+            form.DialogResult = Answers.Count > 0 ? Answers.Dequeue() : DialogResult.OK;
+            return;
+        }
+    }
+}
