@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 
+
 using System.Threading;
 using System.Runtime.InteropServices;  //引用该命名空间使用 Dllimport属性
 using System.Data.SqlClient;

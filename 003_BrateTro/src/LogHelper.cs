@@ -1,6 +1,8 @@
 using System;
 using log4net;
 
+[assembly: log4net.Config.XmlConfigurator]
+
 namespace BrateTro
 {
     public class LogHelper

@@ -137,8 +137,10 @@ public class CollectionTests
             DataGridViewRow row = FindRow(list, name);
             DataGridViewCell cell = row.Cells["Column_detail"];
             Assert.Equal("详情", cell.FormattedValue);
-            typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(list.dataGridView1, new object[] { new DataGridViewCellEventArgs(cell.ColumnIndex, row.Index) });
+            Rectangle bounds = list.dataGridView1.GetCellDisplayRectangle(cell.ColumnIndex, row.Index, false);
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2, 0);
+            foreach (string handler in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                typeof(DataGridView).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list.dataGridView1, new object[] { click });
             return (CtrlDetail)FormMain.formMain.panel_Insert.Controls[0];
         });
     }

@@ -1,7 +1,5 @@
 using System;
 using System.Data.SQLite;
-using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -40,7 +38,7 @@ public class EnrollTests : IDisposable
     {
         long id = AddPerson("张三", "1");
         long other = AddPerson("李四", "2");
-        WriteEye("left", 1);
+        TestUi.WriteEye(eyes, "left", 1);
         Open();
         Click("btnRegLeftIris", id);
         Assert.True(TestUi.WaitFor(() => Find<Button>("btnSaveCode").Enabled));
@@ -86,8 +84,8 @@ public class EnrollTests : IDisposable
     {
         long first = AddPerson("王五", "1");
         long id = AddPerson("赵六", "2");
-        WriteEye("left", 2);
-        WriteEye("right", 3);
+        TestUi.WriteEye(eyes, "left", 2);
+        TestUi.WriteEye(eyes, "right", 3);
         Open();
         Click("btnRegIris", id);
         Assert.True(TestUi.WaitFor(() => Find<Button>("btnSaveCode").Enabled));
@@ -95,6 +93,9 @@ public class EnrollTests : IDisposable
         try
         {
             Assert.Empty(TestUi.TakeMessages());
+            // Opened again, the window matches against what is stored.
+            TestUi.Run(() => form.Close());
+            Open();
 
             // Only the right eye in front of the camera, with the first person's row selected.
             File.Delete(Path.Combine(eyes, "left.png"));
@@ -103,7 +104,7 @@ public class EnrollTests : IDisposable
             Assert.Equal(id.ToString(), TestUi.Run(() => Convert.ToString(Find<DataGridView>("dataGridView1").SelectedRows[0].Cells[0].Value)));
             Assert.StartsWith("识别成功", TestUi.Run(() => Find<Label>("lbTips").Text));
 
-            WriteEye("right", 4);
+            TestUi.WriteEye(eyes, "right", 4);
             Click("btnMatch", first);
             Assert.True(TestUi.WaitFor(() => Find<Button>("btnMatch").Enabled));
             Assert.StartsWith("识别失败", TestUi.Run(() => Find<Label>("lbTips").Text));
@@ -128,30 +129,6 @@ public class EnrollTests : IDisposable
                 return Convert.ToInt64(cmd.ExecuteScalar());
             }
         });
-    }
-
-    /// <summary>
-    /// An eye image of random grey blocks; each seed gives a different iris.
-    /// </summary>
-    private void WriteEye(string name, int seed)
-    {
-        Random random = new Random(seed);
-        using (Bitmap bitmap = new Bitmap(640, 480))
-        {
-            using (Graphics g = Graphics.FromImage(bitmap))
-            {
-                for (int y = 0; y < 480; y += 8)
-                {
-                    for (int x = 0; x < 640; x += 10)
-                    {
-                        int v = random.Next(256);
-                        using (SolidBrush brush = new SolidBrush(Color.FromArgb(v, v, v)))
-                            g.FillRectangle(brush, x, y, 10, 8);
-                    }
-                }
-            }
-            bitmap.Save(Path.Combine(eyes, name + ".png"), ImageFormat.Png);
-        }
     }
 
     private void Open()

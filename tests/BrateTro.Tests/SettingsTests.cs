@@ -162,7 +162,7 @@ public class SettingsTests
             FormMain.insertService.setToFirst(FormMain.formMain.panel_Insert);
             FormMain.insertService.SetPanelControl(FormMain.formMain.panel_Insert, "sys");
             CtrlSysForm sys = (CtrlSysForm)FormMain.formMain.panel_Insert.Controls[0];
-            typeof(CtrlSysForm).GetMethod(tab, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(sys, null);
+            TestUi.Call(sys, tab);
             return sys;
         });
     }

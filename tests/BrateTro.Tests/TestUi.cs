@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
@@ -92,6 +94,12 @@ public static class TestUi
         return (T)root.Controls.Find(name, true)[0];
     }
 
+    /// <summary>Calls a private method of the program, e.g. the handler that a navigation click runs.</summary>
+    public static void Call(object target, string method)
+    {
+        target.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(target, null);
+    }
+
     /// <summary>Logs in through FormLogin as the program starts it, and gives the main window.</summary>
     public static FormMain Login()
     {
@@ -107,6 +115,31 @@ public static class TestUi
         });
         WaitFor(() => FormMain.formMain != null && FormMain.formMain.Visible);
         return FormMain.formMain;
+    }
+
+    /// <summary>
+    /// Writes an eye image of random grey blocks (name.png) into the folder; each seed gives a different iris.
+    /// </summary>
+    public static void WriteEye(string folder, string name, int seed)
+    {
+        Random random = new Random(seed);
+        using (Bitmap bitmap = new Bitmap(640, 480))
+        {
+            using (Graphics g = Graphics.FromImage(bitmap))
+            {
+                for (int y = 0; y < 480; y += 8)
+                {
+                    for (int x = 0; x < 640; x += 10)
+                    {
+                        int v = random.Next(256);
+                        using (SolidBrush brush = new SolidBrush(Color.FromArgb(v, v, v)))
+                            g.FillRectangle(brush, x, y, 10, 8);
+                    }
+                }
+            }
+            Directory.CreateDirectory(folder);
+            bitmap.Save(Path.Combine(folder, name + ".png"), ImageFormat.Png);
+        }
     }
 
     private static void AnswerMessageBoxes()

@@ -186,10 +186,16 @@ namespace BrateTro.insertForm
                 {//成功
                     // The iris bitmaps are released before the page is left, because the deleted
                     // record is no longer shown.
-                    if (pic_det_imageL1.Image != null)
-                        pic_det_imageL1.Image.Dispose();
-                    if (pic_det_imageR1.Image != null)
-                        pic_det_imageR1.Image.Dispose();
+                    // They are taken out of the picture boxes first: a disposed image still shown
+                    // would fail to paint while the message box below is open.
+                    Image imageL = pic_det_imageL1.Image;
+                    Image imageR = pic_det_imageR1.Image;
+                    pic_det_imageL1.Image = null;
+                    pic_det_imageR1.Image = null;
+                    if (imageL != null)
+                        imageL.Dispose();
+                    if (imageR != null)
+                        imageR.Dispose();
                     MessageBox.Show("删除成功！", "提示信息");
                     // 设置页面index为noCollect 则页面跳转到请先选择采集设备
                     FormMain.insertService.setToFirst(FormMain.formMain.panel_Insert);

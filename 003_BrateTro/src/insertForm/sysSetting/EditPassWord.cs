@@ -28,7 +28,7 @@ namespace BrateTro.insertForm.sysSetting
                 return;
             }
             IUserService iUserService = (IUserService)irisDb.DbService.getEntity("IUserService");
-            if (iUserService.editPassword(user.Id, txt_newPassword.Text) == 0)
+            if (iUserService.editPassword(user.Id, txt_newPassword.Text) > 0)
             {
                 MessageBox.Show(this, "修改密码成功！", "提示");
                 Close();

@@ -1,0 +1,229 @@
+using System;
+using System.Data;
+using System.Data.SQLite;
+using System.IO;
+using System.Windows.Forms;
+using BrateTro;
+using BrateTro.irisDb;
+using BrateTro.irisDb.model;
+using BrateTro.irisDb.service;
+using Xunit;
+
+/// <summary>
+/// The main window as the program joins it: login, step 1 of collection, capture, save with the
+/// duplicate-iris check, recognition, the ID card, the password change.
+/// </summary>
+public class MainTests : IDisposable
+{
+    private readonly string eyes = Path.Combine(Path.GetTempPath(), "bratetro-main-" + Guid.NewGuid().ToString("N"));
+    private readonly FormMain form;
+
+    public MainTests()
+    {
+        Environment.SetEnvironmentVariable("BRATETRO_EYES", eyes);
+        form = TestUi.Login();
+        if (Scalar("SELECT COUNT(*) FROM sys_dept") == 0)
+        {
+            IDeptService depts = (IDeptService)DbService.getEntity("IDeptService");
+            depts.AddDept(new Dept { Id = "1", Pid = "0", Simplename = "刑侦大队", Fullname = "刑侦大队", Pids = "0", Version = "1", Num = 1, Tips = "" });
+        }
+        TestUi.TakeMessages();
+    }
+
+    public void Dispose()
+    {
+        TestUi.Run(() => TestUi.Call(form, "click1"));
+        TestUi.TakeMessages();
+        FormMain.deviceType = "1";
+        Environment.SetEnvironmentVariable("BRATETRO_EYES", null);
+        Environment.SetEnvironmentVariable("BRATETRO_IDCARD", null);
+        if (Directory.Exists(eyes))
+            Directory.Delete(eyes, true);
+    }
+
+    [Fact]
+    public void LoginRefusesEmptyAndWrongPasswordAndOpensMainWindow()
+    {
+        TestUi.Run(() =>
+        {
+            FormLogin login = new FormLogin();
+            login.Show();
+            Button ok = TestUi.Find<Button>(login, "btn_login");
+            TestUi.Find<TextBox>(login, "txt_userId").Text = "admin";
+            ok.PerformClick();
+            TestUi.Find<TextBox>(login, "txt_password").Text = "654321";
+            ok.PerformClick();
+            Assert.True(login.Visible);
+            login.Close();
+        });
+        TestUi.WaitFor(() => TestUi.Messages.Count == 2);
+        Assert.Equal(new[] { "账号和密码不能为空！", "账号或密码错误！" }, TestUi.TakeMessages());
+        Assert.Equal("欢迎您，管理员！", TestUi.Run(() => TestUi.Find<Label>(form, "label_wellcome").Text));
+    }
+
+    [Fact]
+    public void NextStepRefusesEmptyNameAndBadIdNumber()
+    {
+        TestUi.Run(() =>
+        {
+            Button next = TestUi.Find<Button>(form, "btn_nextStep12");
+            next.PerformClick();
+            TestUi.Find<TextBox>(form, "txt_name").Text = "张三";
+            TestUi.Find<TextBox>(form, "txt_dept").Text = "刑侦大队";
+            TestUi.Find<TextBox>(form, "txt_IDCardNo").Text = "110101199003071234";
+            next.PerformClick();
+        });
+        TestUi.WaitFor(() => TestUi.Messages.Count == 2);
+        Assert.Equal(new[] { "姓名不能为空！", "请输入正确的身份证号！" }, TestUi.TakeMessages());
+        Assert.Equal(0, TestUi.Run(() => TestUi.Find<TabControl>(form, "tabControl_Main").SelectedIndex));
+    }
+
+    [Fact]
+    public void SavedIrisIsFoundAgainAndRecognised()
+    {
+        string name = "李" + "四五六七八九"[new Random().Next(6)] + "明";
+        TestUi.WriteEye(eyes, "left", 11);
+        TestUi.WriteEye(eyes, "right", 12);
+        long personId = SavePerson(name, "110101199003072615");
+        Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM iris_data WHERE PERSON_ID=" + personId + " AND IRIS_L1 IS NOT NULL AND IRIS_R1 IS NOT NULL"));
+
+        // The same eyes again: the duplicate is found, and "No" keeps the stored person.
+        FillStep1("王五");
+        Capture();
+        TestUi.Answers.Enqueue(DialogResult.No);
+        TestUi.Run(() => TestUi.Find<Button>(form, "btn_save").PerformClick());
+        Assert.Contains("已存在此虹膜信息，是否继续保存，将之前的人员信息及虹膜信息覆盖？", TestUi.TakeMessages());
+        Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM sys_person WHERE NAME='王五'"));
+        TestUi.Run(() => TestUi.Call(form, "click1"));
+        TestUi.Answers.Enqueue(DialogResult.Yes);
+
+        // Recognition names the saved person, and refuses an unknown eye.
+        TestUi.Run(() => TestUi.Call(form, "click4"));
+        Assert.Equal(name, Recognise());
+        Assert.Equal("110101199003072615", TestUi.Run(() => TestUi.Find<Label>(form, "label_idCardNo").Text));
+        Assert.Equal("男", TestUi.Run(() => TestUi.Find<Label>(form, "label_sex").Text));
+        TestUi.WriteEye(eyes, "left", 21);
+        TestUi.WriteEye(eyes, "right", 22);
+        Assert.Equal("识别失败，未知人员！", Recognise());
+    }
+
+    [Fact]
+    public void SecondDeviceCapturesOneEyeAndForceCaptures()
+    {
+        TestUi.WriteEye(eyes, "left", 31);
+        FormMain.deviceType = "2";
+        FillStep1("赵六");
+        TestUi.Run(() =>
+        {
+            TestUi.Find<ComboBox>(form, "comboBox_collType").SelectedItem = collType.左眼;
+            TestUi.Find<Button>(form, "btn_captureIris").PerformClick();
+        });
+        Assert.True(TestUi.WaitFor(() => TestUi.Find<PictureBox>(form, "pic_imageL1").Image != null));
+        Assert.Null(TestUi.Run(() => TestUi.Find<PictureBox>(form, "pic_imageR1").Image));
+        Assert.StartsWith("质量：", TestUi.Run(() => TestUi.Find<Label>(form, "label_qualityL").Text));
+
+        TestUi.Run(() => TestUi.Find<Button>(form, "btn_captureForce").PerformClick());
+        Assert.True(TestUi.WaitFor(() => TestUi.Find<PictureBox>(form, "pic_imageL1").Image != null && TestUi.Find<Button>(form, "btn_captureIris").Enabled));
+        TestUi.Answers.Enqueue(DialogResult.Yes);
+        TestUi.Run(() => TestUi.Find<Button>(form, "btn_save").PerformClick());
+        Assert.Contains("保存成功！\n是否继续添加人员？", TestUi.TakeMessages());
+        Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM sys_person p JOIN iris_data d ON d.PERSON_ID=p.ID WHERE p.NAME='赵六' AND p.COLL_TYPE='2' AND d.IRIS_R1 IS NULL"));
+    }
+
+    [Fact]
+    public void IdCardFillsStepOne()
+    {
+        string card = Path.Combine(eyes, "card.txt");
+        Directory.CreateDirectory(eyes);
+        using (System.Drawing.Bitmap photo = new System.Drawing.Bitmap(30, 32, System.Drawing.Imaging.PixelFormat.Format24bppRgb))
+            photo.Save(Path.Combine(eyes, "photo.bmp"), System.Drawing.Imaging.ImageFormat.Bmp);
+        File.WriteAllText(card, "name=孙七\nsex=2\nnation=03\nbirth=19850512\naddress=北京市东城区\nid=110101198505120028\nauthority=东城分局\nstart=20100101\nend=20300101\nphoto=photo.bmp\n");
+        Environment.SetEnvironmentVariable("BRATETRO_IDCARD", card);
+        TestUi.Run(() => TestUi.Find<Button>(form, "btn_readCard").PerformClick());
+        Assert.Empty(TestUi.TakeMessages());
+        TestUi.Run(() =>
+        {
+            Assert.Equal("孙七", TestUi.Find<TextBox>(form, "txt_name").Text);
+            Assert.True(TestUi.Find<RadioButton>(form, "radio_female").Checked);
+            Assert.Equal(nation.回族, TestUi.Find<ComboBox>(form, "comboBox_nation").SelectedItem);
+            Assert.Equal("1985-05-12", TestUi.Find<TextBox>(form, "txt_birthday").Text);
+            Assert.Equal("110101198505120028", TestUi.Find<TextBox>(form, "txt_IDCardNo").Text);
+            Assert.NotNull(TestUi.Find<PictureBox>(form, "pic_IDFace").Image);
+        });
+
+        // No card on the reader.
+        Environment.SetEnvironmentVariable("BRATETRO_IDCARD", Path.Combine(eyes, "none.txt"));
+        TestUi.Run(() => TestUi.Find<Button>(form, "btn_readCard").PerformClick());
+        Assert.Equal(new[] { "读卡失败，请检查卡片放置位置。" }, TestUi.TakeMessages());
+        Assert.Equal("", TestUi.Run(() => TestUi.Find<TextBox>(form, "txt_name").Text));
+    }
+
+    [Fact]
+    public void PasswordChangedIsTakenAtNextLogin()
+    {
+        IUserService users = (IUserService)DbService.getEntity("IUserService");
+        users.AddUser(new User { UserId = "pw" + Environment.TickCount, Name = "测试", Password = "123456", Active = 1, CreatTime = DateTime.Now });
+        User user = users.login(new User { UserId = Scalar<string>("SELECT user_id FROM sys_user WHERE name='测试' ORDER BY id DESC LIMIT 1"), Password = "123456" });
+        TestUi.Run(() =>
+        {
+            var edit = new BrateTro.insertForm.sysSetting.EditPassWord(user);
+            edit.Show();
+            TestUi.Find<TextBox>(edit, "txt_newPassword").Text = "abc";
+            TestUi.Find<TextBox>(edit, "txt_confirmPassword").Text = "abd";
+            TestUi.Find<Button>(edit, "btn_save").PerformClick();
+            TestUi.Find<TextBox>(edit, "txt_confirmPassword").Text = "abc";
+            TestUi.Find<Button>(edit, "btn_save").PerformClick();
+        });
+        Assert.Equal(new[] { "两次输入的密码不一致！", "修改密码成功！" }, TestUi.TakeMessages());
+        Assert.Null(users.login(new User { UserId = user.UserId, Password = "123456" }));
+        Assert.NotNull(users.login(new User { UserId = user.UserId, Password = "abc" }));
+    }
+
+    private void FillStep1(string name)
+    {
+        TestUi.Run(() =>
+        {
+            TestUi.Find<TextBox>(form, "txt_name").Text = name;
+            TestUi.Find<Button>(form, "btn_dropDept").PerformClick();
+            TreeView tree = TestUi.Find<TreeView>(form, "treeView_dept");
+            tree.SelectedNode = tree.Nodes[0];
+            TestUi.Find<Button>(form, "btn_nextStep12").PerformClick();
+            Assert.Equal(1, TestUi.Find<TabControl>(form, "tabControl_Main").SelectedIndex);
+        });
+    }
+
+    private void Capture()
+    {
+        TestUi.Run(() => TestUi.Find<Button>(form, "btn_captureIris").PerformClick());
+        Assert.True(TestUi.WaitFor(() => TestUi.Find<Button>(form, "btn_captureIris").Enabled));
+    }
+
+    private long SavePerson(string name, string idCardNo)
+    {
+        TestUi.Run(() => TestUi.Find<TextBox>(form, "txt_IDCardNo").Text = idCardNo);
+        FillStep1(name);
+        Capture();
+        TestUi.Answers.Enqueue(DialogResult.Yes);
+        TestUi.Run(() => TestUi.Find<Button>(form, "btn_save").PerformClick());
+        Assert.Contains("保存成功！\n是否继续添加人员？", TestUi.TakeMessages());
+        return Scalar("SELECT ID FROM sys_person WHERE NAME='" + name + "'");
+    }
+
+    private string Recognise()
+    {
+        TestUi.Run(() => TestUi.Find<Button>(form, "btn_startRecog").PerformClick());
+        Assert.True(TestUi.WaitFor(() => TestUi.Find<Button>(form, "btn_startRecog").Enabled));
+        return TestUi.Run(() => TestUi.Find<Label>(form, "label_name").Text);
+    }
+
+    private static long Scalar(string sql)
+    {
+        return Convert.ToInt64(Scalar<object>(sql));
+    }
+
+    private static T Scalar<T>(string sql)
+    {
+        using (SQLiteCommand cmd = new SQLiteCommand(sql, _SqliteHelper.sqliteConnection))
+            return (T)cmd.ExecuteScalar();
+    }
+}
