@@ -56,14 +56,15 @@ public class MainTests : IDisposable
             Assert.True(login.Visible);
             login.Close();
         });
-        TestUi.WaitFor(() => TestUi.Messages.Count == 2);
         Assert.Equal(new[] { "账号和密码不能为空！", "账号或密码错误！" }, TestUi.TakeMessages());
         Assert.Equal("欢迎您，管理员！", TestUi.Run(() => TestUi.Find<Label>(form, "label_wellcome").Text));
     }
 
     [Fact]
-    public void NextStepRefusesEmptyNameAndBadIdNumber()
+    public void NextStepRefusesEmptyNameBadIdNumberAndStoredNumbers()
     {
+        IPersonService persons = (IPersonService)DbService.getEntity("IPersonService");
+        persons.AddPerson(new Person { id = DateTime.Now.Ticks, name = "周八", idCardNo = "11010119900307002X", staffNo = "DUP001", deptId = 1 });
         TestUi.Run(() =>
         {
             Button next = TestUi.Find<Button>(form, "btn_nextStep12");
@@ -72,9 +73,13 @@ public class MainTests : IDisposable
             TestUi.Find<TextBox>(form, "txt_dept").Text = "刑侦大队";
             TestUi.Find<TextBox>(form, "txt_IDCardNo").Text = "110101199003071234";
             next.PerformClick();
+            TestUi.Find<TextBox>(form, "txt_IDCardNo").Text = "11010119900307002X";
+            next.PerformClick();
+            TestUi.Find<TextBox>(form, "txt_IDCardNo").Text = "";
+            TestUi.Find<TextBox>(form, "txt_staffNo").Text = "DUP001";
+            next.PerformClick();
         });
-        TestUi.WaitFor(() => TestUi.Messages.Count == 2);
-        Assert.Equal(new[] { "姓名不能为空！", "请输入正确的身份证号！" }, TestUi.TakeMessages());
+        Assert.Equal(new[] { "姓名不能为空！", "请输入正确的身份证号！", "已存在该证件号码！", "已存在该员工编号！" }, TestUi.TakeMessages());
         Assert.Equal(0, TestUi.Run(() => TestUi.Find<TabControl>(form, "tabControl_Main").SelectedIndex));
     }
 

@@ -318,7 +318,13 @@ namespace BrateTro.irisDb.service.mySqlImpl
                                 user.UserNumber = reader.GetString(4);
                             }
                         }
+                        else
+                            user = null;
                     }
+                }
+                else
+                {
+                    user = null;
                 }
                 reader.Close();
                 cmd.Dispose();
