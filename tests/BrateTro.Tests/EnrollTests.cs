@@ -36,8 +36,8 @@ public class EnrollTests : IDisposable
     [Fact]
     public void EnrollLeftEyeSavesFilesAndRowsAndGridClickShowsThem()
     {
-        long id = AddPerson("张三", "1");
-        long other = AddPerson("李四", "2");
+        long id = AddPerson("注册甲", "1");
+        long other = AddPerson("注册乙", "2");
         TestUi.WriteEye(eyes, "left", 1);
         Open();
         Click("btnRegLeftIris", id);
@@ -82,8 +82,8 @@ public class EnrollTests : IDisposable
     [Fact]
     public void MatchSelectsThePersonOfTheSameEyeAndFailsForAnother()
     {
-        long first = AddPerson("王五", "1");
-        long id = AddPerson("赵六", "2");
+        long first = AddPerson("注册丙", "1");
+        long id = AddPerson("注册丁", "2");
         TestUi.WriteEye(eyes, "left", 2);
         TestUi.WriteEye(eyes, "right", 3);
         Open();

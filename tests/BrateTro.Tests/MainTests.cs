@@ -41,23 +41,36 @@ public class MainTests : IDisposable
             Directory.Delete(eyes, true);
     }
 
-    [Fact]
-    public void LoginRefusesEmptyAndWrongPasswordAndOpensMainWindow()
+    [Theory]
+    [InlineData("sqlite")]
+    [InlineData("mysql")]
+    public void LoginRefusesEmptyAndWrongPasswordAndOpensMainWindow(string sqlType)
     {
-        TestUi.Run(() =>
+        TestUi.SqlType(sqlType);
+        try
         {
-            FormLogin login = new FormLogin();
-            login.Show();
-            Button ok = TestUi.Find<Button>(login, "btn_login");
-            TestUi.Find<TextBox>(login, "txt_userId").Text = "admin";
-            ok.PerformClick();
-            TestUi.Find<TextBox>(login, "txt_password").Text = "654321";
-            ok.PerformClick();
-            Assert.True(login.Visible);
-            login.Close();
-        });
-        Assert.Equal(new[] { "账号和密码不能为空！", "账号或密码错误！" }, TestUi.TakeMessages());
-        Assert.Equal("欢迎您，管理员！", TestUi.Run(() => TestUi.Find<Label>(form, "label_wellcome").Text));
+            TestUi.Run(() =>
+            {
+                FormLogin login = new FormLogin();
+                login.Show();
+                Button ok = TestUi.Find<Button>(login, "btn_login");
+                TestUi.Find<TextBox>(login, "txt_userId").Text = "admin";
+                ok.PerformClick();
+                TestUi.Find<TextBox>(login, "txt_password").Text = "654321";
+                ok.PerformClick();
+                Assert.True(login.Visible);
+                TestUi.Find<TextBox>(login, "txt_password").Text = "123456";
+                ok.PerformClick();
+                Assert.False(login.Visible);
+            });
+            Assert.Equal(new[] { "账号和密码不能为空！", "账号或密码错误！" }, TestUi.TakeMessages());
+            Assert.True(TestUi.WaitFor(() => FormMain.formMain != form && FormMain.formMain.Visible));
+            Assert.Equal("欢迎您，管理员！", TestUi.Run(() => TestUi.Find<Label>(FormMain.formMain, "label_wellcome").Text));
+        }
+        finally
+        {
+            TestUi.SqlType("sqlite");
+        }
     }
 
     [Fact]

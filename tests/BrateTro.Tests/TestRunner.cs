@@ -1,5 +1,6 @@
 using System;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using Xunit.Runners;
 
@@ -29,7 +30,13 @@ public static class TestRunner
                 Thread.Sleep(50);
         }
         Console.WriteLine(passed + " passed, " + failed + " failed" + (skipped > 0 ? ", " + skipped + " skipped" : ""));
-        Environment.Exit(failed == 0 && passed > 0 ? 0 : 1);
+        Console.Out.Flush();
+        // Ends the process at once: at a normal exit Mono finalizes the forms still open (the hidden login
+        // window, the main window), and WinForms under Mono can throw from such a finalizer.
+        _exit(failed == 0 && passed > 0 ? 0 : 1);
         return 0;
     }
+
+    [DllImport("libc")]
+    private static extern void _exit(int status);
 }

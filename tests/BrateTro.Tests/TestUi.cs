@@ -94,6 +94,16 @@ public static class TestUi
         return (T)root.Controls.Find(name, true)[0];
     }
 
+    /// <summary>
+    /// Switches the setting sqlType, opening the MySQL connection the first time as Program.Main does at start.
+    /// </summary>
+    public static void SqlType(string sqlType)
+    {
+        ConfigHelper.UpdateAppConfig("sqlType", sqlType);
+        if (sqlType == "mysql" && BrateTro.irisDb._MySqlHelper.mySqlConnection == null)
+            BrateTro.irisDb._MySqlHelper.OpenDB();
+    }
+
     /// <summary>Calls a private method of the program, e.g. the handler that a navigation click runs.</summary>
     public static void Call(object target, string method)
     {
