@@ -75,8 +75,23 @@ public class SettingsTests
         });
     }
 
-    [Fact]
-    public void UserAddedRefusedWhenTakenEditedResetAndDeleted()
+    [Theory]
+    [InlineData("sqlite")]
+    [InlineData("mysql")]
+    public void UserAddedRefusedWhenTakenEditedResetAndDeleted(string sqlType)
+    {
+        TestUi.SqlType(sqlType);
+        try
+        {
+            ManageUser(sqlType);
+        }
+        finally
+        {
+            TestUi.SqlType("sqlite");
+        }
+    }
+
+    private static void ManageUser(string sqlType)
     {
         IUserService userService = (IUserService)DbService.getEntity("IUserService");
         string account = "user" + random.Next(100000);
@@ -118,6 +133,19 @@ public class SettingsTests
         Assert.Equal(new[] { "确定删除用户" + account + "？", "删除成功" }, TestUi.TakeMessages());
         Assert.DoesNotContain(account, TestUi.Run(() => GridColumn(CtrlUser.ctrlUser.dataGridView1, 1)));
         Assert.Null(userService.login(new User { UserId = account, Password = "123456" }));
+        // The account was written where sqlType points (deleting only marks it inactive), and nowhere else.
+        Assert.Equal(1L, UserRows(sqlType, account));
+        if (sqlType == "mysql")
+            Assert.Equal(0L, UserRows("sqlite", account));
+    }
+
+    private static long UserRows(string sqlType, string account)
+    {
+        string sql = "SELECT COUNT(*) FROM sys_user WHERE user_id='" + account + "'";
+        System.Data.Common.DbCommand cmd = sqlType == "mysql"
+            ? (System.Data.Common.DbCommand)new MySql.Data.MySqlClient.MySqlCommand(sql, _MySqlHelper.mySqlConnection)
+            : new System.Data.SQLite.SQLiteCommand(sql, _SqliteHelper.sqliteConnection);
+        return Convert.ToInt64(cmd.ExecuteScalar());
     }
 
     [Fact]
@@ -127,6 +155,7 @@ public class SettingsTests
         irisData.id = BitConverter.ToInt64(Guid.NewGuid().ToByteArray(), 0);
         irisData.personId = BitConverter.ToInt64(Guid.NewGuid().ToByteArray(), 0);
         irisData.irisL1 = irisData.irisL2 = irisData.irisR1 = irisData.irisR2 = new byte[1024];
+        random.NextBytes(irisData.irisL1);
         Assert.Equal(0, ((IPersonService)DbService.getEntity("IPersonService")).AddIrisData(irisData));
         int stored = ((IRecognitionService)DbService.getEntity("IRecognitionService")).getAllIrisCodeLocal().Rows.Count;
 
@@ -224,7 +253,7 @@ public class SettingsTests
             foreach (DataGridViewRow row in grid.Rows)
                 if (Convert.ToString(row.Cells[1].Value) == column1Value)
                     row.Selected = true;
-            Assert.Equal(1, grid.SelectedRows.Count);
+            Assert.Single(grid.SelectedRows);
         });
     }
 
