@@ -103,7 +103,7 @@ public class MainTests : IDisposable
         TestUi.WriteEye(eyes, "left", 11);
         TestUi.WriteEye(eyes, "right", 12);
         long personId = SavePerson(name, "110101199003072615");
-        Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM iris_data WHERE PERSON_ID=" + personId + " AND IRIS_L1 IS NOT NULL AND IRIS_R1 IS NOT NULL"));
+        Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM iris_data WHERE PERSON_ID=@p0 AND IRIS_L1 IS NOT NULL AND IRIS_R1 IS NOT NULL", personId));
 
         // The same eyes again: the duplicate is found, and "No" keeps the stored person.
         FillStep1("王五");
@@ -111,7 +111,7 @@ public class MainTests : IDisposable
         TestUi.Answers.Enqueue(DialogResult.No);
         TestUi.Run(() => TestUi.Find<Button>(form, "btn_save").PerformClick());
         Assert.Contains("已存在此虹膜信息，是否继续保存，将之前的人员信息及虹膜信息覆盖？", TestUi.TakeMessages());
-        Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM sys_person WHERE NAME='王五'"));
+        Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM sys_person WHERE NAME=@p0", "王五"));
         TestUi.Run(() => TestUi.Call(form, "click1"));
         TestUi.Answers.Enqueue(DialogResult.Yes);
 
@@ -145,7 +145,7 @@ public class MainTests : IDisposable
         TestUi.Answers.Enqueue(DialogResult.Yes);
         TestUi.Run(() => TestUi.Find<Button>(form, "btn_save").PerformClick());
         Assert.Contains("保存成功！\n是否继续添加人员？", TestUi.TakeMessages());
-        Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM sys_person p JOIN iris_data d ON d.PERSON_ID=p.ID WHERE p.NAME='赵六' AND p.COLL_TYPE='2' AND d.IRIS_R1 IS NULL"));
+        Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM sys_person p JOIN iris_data d ON d.PERSON_ID=p.ID WHERE p.NAME=@p0 AND p.COLL_TYPE=@p1 AND d.IRIS_R1 IS NULL", "赵六", "2"));
     }
 
     [Fact]
@@ -181,7 +181,7 @@ public class MainTests : IDisposable
     {
         IUserService users = (IUserService)DbService.getEntity("IUserService");
         users.AddUser(new User { UserId = "pw" + Environment.TickCount, Name = "测试", Password = "123456", Active = 1, CreatTime = DateTime.Now });
-        User user = users.login(new User { UserId = Scalar<string>("SELECT user_id FROM sys_user WHERE name='测试' ORDER BY id DESC LIMIT 1"), Password = "123456" });
+        User user = users.login(new User { UserId = Scalar<string>("SELECT user_id FROM sys_user WHERE name=@p0 ORDER BY id DESC LIMIT 1", "测试"), Password = "123456" });
         TestUi.Run(() =>
         {
             var edit = new BrateTro.insertForm.sysSetting.EditPassWord(user);
@@ -224,7 +224,7 @@ public class MainTests : IDisposable
         TestUi.Answers.Enqueue(DialogResult.Yes);
         TestUi.Run(() => TestUi.Find<Button>(form, "btn_save").PerformClick());
         Assert.Contains("保存成功！\n是否继续添加人员？", TestUi.TakeMessages());
-        return Scalar("SELECT ID FROM sys_person WHERE NAME='" + name + "'");
+        return Scalar("SELECT ID FROM sys_person WHERE NAME=@p0", name);
     }
 
     private string Recognise()
@@ -234,14 +234,18 @@ public class MainTests : IDisposable
         return TestUi.Run(() => TestUi.Find<Label>(form, "label_name").Text);
     }
 
-    private static long Scalar(string sql)
+    private static long Scalar(string sql, params object[] values)
     {
-        return Convert.ToInt64(Scalar<object>(sql));
+        return Convert.ToInt64(Scalar<object>(sql, values));
     }
 
-    private static T Scalar<T>(string sql)
+    private static T Scalar<T>(string sql, params object[] values)
     {
         using (SQLiteCommand cmd = new SQLiteCommand(sql, _SqliteHelper.sqliteConnection))
+        {
+            for (int i = 0; i < values.Length; i++)
+                cmd.Parameters.AddWithValue("@p" + i, values[i]);
             return (T)cmd.ExecuteScalar();
+        }
     }
 }

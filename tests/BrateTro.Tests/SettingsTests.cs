@@ -141,11 +141,16 @@ public class SettingsTests
 
     private static long UserRows(string sqlType, string account)
     {
-        string sql = "SELECT COUNT(*) FROM sys_user WHERE user_id='" + account + "'";
-        System.Data.Common.DbCommand cmd = sqlType == "mysql"
-            ? (System.Data.Common.DbCommand)new MySql.Data.MySqlClient.MySqlCommand(sql, _MySqlHelper.mySqlConnection)
-            : new System.Data.SQLite.SQLiteCommand(sql, _SqliteHelper.sqliteConnection);
-        return Convert.ToInt64(cmd.ExecuteScalar());
+        string sql = "SELECT COUNT(*) FROM sys_user WHERE user_id=@account";
+        if (sqlType == "mysql")
+        {
+            MySql.Data.MySqlClient.MySqlCommand cmd = new MySql.Data.MySqlClient.MySqlCommand(sql, _MySqlHelper.mySqlConnection);
+            cmd.Parameters.AddWithValue("@account", account);
+            return Convert.ToInt64(cmd.ExecuteScalar());
+        }
+        System.Data.SQLite.SQLiteCommand command = new System.Data.SQLite.SQLiteCommand(sql, _SqliteHelper.sqliteConnection);
+        command.Parameters.AddWithValue("@account", account);
+        return Convert.ToInt64(command.ExecuteScalar());
     }
 
     [Fact]
