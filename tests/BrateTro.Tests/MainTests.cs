@@ -177,6 +177,25 @@ public class MainTests : IDisposable
     }
 
     [Fact]
+    public void LocalPhotoOver200KBIsRefused()
+    {
+        Directory.CreateDirectory(eyes);
+        string big = Path.Combine(eyes, "big.bmp");
+        string small = Path.Combine(eyes, "small.bmp");
+        using (System.Drawing.Bitmap photo = new System.Drawing.Bitmap(300, 300, System.Drawing.Imaging.PixelFormat.Format24bppRgb))
+            photo.Save(big, System.Drawing.Imaging.ImageFormat.Bmp);
+        using (System.Drawing.Bitmap photo = new System.Drawing.Bitmap(60, 80, System.Drawing.Imaging.PixelFormat.Format24bppRgb))
+            photo.Save(small, System.Drawing.Imaging.ImageFormat.Bmp);
+        TestUi.FileToOpen = big;
+        TestUi.Run(() => TestUi.Find<Button>(form, "btn_localPhoto").PerformClick());
+        Assert.Equal(new[] { "请选择小于200KB的图片" }, TestUi.TakeMessages());
+        Assert.Null(TestUi.Run(() => TestUi.Find<PictureBox>(form, "pic_IDFace").Image));
+        TestUi.FileToOpen = small;
+        TestUi.Run(() => TestUi.Find<Button>(form, "btn_localPhoto").PerformClick());
+        Assert.Equal(80, TestUi.Run(() => TestUi.Find<PictureBox>(form, "pic_IDFace").Image.Height));
+    }
+
+    [Fact]
     public void PasswordChangedIsTakenAtNextLogin()
     {
         IUserService users = (IUserService)DbService.getEntity("IUserService");

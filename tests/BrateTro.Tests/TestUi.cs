@@ -15,6 +15,8 @@ public static class TestUi
 {
     public static readonly List<string> Messages = new List<string>();
     public static readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
+    /// <summary>The file the next open-file dialog picks.</summary>
+    public static string FileToOpen;
     private static Form host;
 
     private static void Start()
@@ -156,6 +158,20 @@ public static class TestUi
     {
         foreach (Form form in Application.OpenForms)
         {
+            if (form.GetType().Name == "DialogForm" && FileToOpen != null)
+            {
+                foreach (Control control in form.Controls)
+                {
+                    ComboBox fileName = control as ComboBox;
+                    if (fileName != null && fileName.DropDownStyle == ComboBoxStyle.DropDown)
+                        fileName.Text = FileToOpen;
+                }
+                FileToOpen = null;
+                foreach (Control control in form.Controls)
+                    if (control is Button && control.Text == "Open")
+                        ((Button)control).PerformClick();
+                return;
+            }
             if (form.GetType().Name != "MessageBoxForm" || form.DialogResult != DialogResult.None)
                 continue;
             string text = (string)form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
