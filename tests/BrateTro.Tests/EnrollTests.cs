@@ -23,6 +23,7 @@ public class EnrollTests : IDisposable
         Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
         Directory.CreateDirectory(eyes);
         Environment.SetEnvironmentVariable("BRATETRO_EYES", eyes);
+        TestUi.TakeMessages();
     }
 
     public void Dispose()

@@ -184,6 +184,7 @@ public class SettingsTests
             SelectRow(CtrlDevice.ctrlDevice.dataGridView1, code);
             TestUi.Answers.Enqueue(DialogResult.Yes);
             TestUi.Run(() => TestUi.Find<Button>(sys, "btn_del").PerformClick());
+            Assert.Equal(new[] { "确定删除设备" + code + "？", "删除成功" }, TestUi.TakeMessages());
             Assert.DoesNotContain(code, TestUi.Run(() => GridColumn(CtrlDevice.ctrlDevice.dataGridView1, 1)));
         });
     }
