@@ -19,8 +19,6 @@ public class EnrollTests : IDisposable
 
     public EnrollTests()
     {
-        // The program starts from its own folder, where the .wav files it plays are.
-        Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
         Directory.CreateDirectory(eyes);
         Environment.SetEnvironmentVariable("BRATETRO_EYES", eyes);
         TestUi.TakeMessages();

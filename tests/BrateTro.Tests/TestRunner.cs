@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
@@ -12,6 +13,8 @@ public static class TestRunner
 {
     public static int Main(string[] args)
     {
+        // The program runs from its own folder, where the .wav files FormEnroll plays are.
+        Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
         int passed = 0, failed = 0, skipped = 0;
         ManualResetEvent done = new ManualResetEvent(false);
         using (AssemblyRunner runner = AssemblyRunner.WithoutAppDomain(Assembly.GetExecutingAssembly().Location))
