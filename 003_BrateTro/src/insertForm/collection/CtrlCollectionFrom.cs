@@ -38,6 +38,7 @@ namespace BrateTro.insertForm.collection
                     pageIndex = pageCount;
                 DataTable dt = iCollListViewService.GetCollList(baseNum, pageIndex, "");
                 dataGridView1.Rows.Clear();
+                FormMain.formMain.ctrlDept.loadData();
                 foreach (DataRow row in dt.Rows)
                 {
                     string collTime = row[4] == DBNull.Value ? "" : Convert.ToDateTime(row[4]).ToString("yyyy-MM-dd HH:mm:ss");

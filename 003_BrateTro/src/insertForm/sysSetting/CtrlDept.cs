@@ -56,9 +56,11 @@ namespace BrateTro.insertForm.sysSetting
             fillGrid((simplenameSearch ?? "").Trim());
         }
 
+        /// <summary>
+        /// 上次loadData时该单位在表格中的名称（带"∨"或"＞"），未知的ID为空
+        /// </summary>
         public string getDeptNameById(long id)
         {
-            loadData();
             string name;
             return deptNames.TryGetValue(id.ToString(), out name) ? name : "";
         }
