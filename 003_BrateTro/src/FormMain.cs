@@ -269,11 +269,10 @@ namespace BrateTro
         private void FormMain_Shown(object sender, EventArgs e)
         {
             // The lists are filled before initInputItems picks defaults from them. The department
-            // and nation selections are then cleared so step 1 starts unselected.
+            // selection is then cleared so step 1 starts with no department.
             initComboBoxList();
             initInputItems();
             treeView_dept.SelectedNode = null;
-            comboBox_nation.SelectedIndex = -1;
             btn_collectInfo.Visible = true;
             btn_collectList.Visible = true;
             btn_setting.Visible = true;
@@ -708,6 +707,13 @@ namespace BrateTro
 
         private void treeView_dept_AfterSelect(object sender, TreeViewEventArgs e)
         {
+            // The tree selects its top node by itself when it takes focus. That is no pick, and it
+            // is undone so that a click on the top node still picks it.
+            if (e.Action == TreeViewAction.Unknown)
+            {
+                treeView_dept.SelectedNode = null;
+                return;
+            }
             // Parent and child nodes are both selectable, and either one's Tag becomes deptId.
             deptId = treeView_dept.SelectedNode.Tag.ToString();
             txt_dept.Text = treeView_dept.SelectedNode.Text;
@@ -782,8 +788,8 @@ namespace BrateTro
                                 DialogResult answer = MessageBox.Show("已存在此虹膜信息，是否继续保存，将之前的人员信息及虹膜信息覆盖？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
                                 if (answer == DialogResult.No)
                                     return;
-                                // After the left eye has led to an overwrite, the right eye is not
-                                // matched again in the block below.
+                                // After the left eye has led to an overwrite, the right eye is still
+                                // coded in the block below, but not asked about again.
                                 replaced = true;
                                 string existingId = m_CodeListMgr.GetUserForIndex(matchIndex);
                                 // The matched person and their iris data are deleted as soon as
@@ -796,11 +802,11 @@ namespace BrateTro
                                 return;
                             }
                         }
-                        if (!replaced && pic_imageR1.Image != null)
+                        if (pic_imageR1.Image != null)
                         {
                             rightRaw = ImageFormatter.BitmapFactory.ImageToRaw8BitByteArray(Base64StringToImage(hmzp_yy.ToString()), ref width, ref height);
                             matchIndex = m_CodeListMgr.MatchOneEye(rightRaw, out score, out rightTemplate);
-                            if (matchIndex != 0)
+                            if (!replaced && matchIndex != 0)
                             {
                                 DialogResult answer = MessageBox.Show("已存在该虹膜信息，是否继续保存，将之前的人员信息及虹膜信息覆盖？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
                                 if (answer == DialogResult.No)
@@ -1918,6 +1924,7 @@ namespace BrateTro
                         return;
                 }
                 resetStep1();
+                resetStep3();
                 btn_captureIris.Enabled = true;
                 // The video placeholder is shown again only when the device has not been
                 // initialised.
@@ -2118,7 +2125,7 @@ namespace BrateTro
             // Logging out starts a fresh copy of the program and exits this one, so all static
             // state, including devInited, starts over.
             System.Diagnostics.Process.Start(Application.ExecutablePath);
-            Application.Exit();
+            Close();
         }
 
         private void btn_logout_MouseHover(object sender, EventArgs e)
@@ -2704,7 +2711,6 @@ namespace BrateTro
             tabPage1.Controls.Add(label18);
             tabPage1.Controls.Add(lbGender);
             tabPage1.Controls.Add(lbName);
-            tabPage1.Controls.Add(lblLastname);
             tabPage1.Controls.Add(label6);
             tabPage1.Controls.Add(pic_IDFace);
             tabPage1.Controls.Add(label8);
@@ -2713,6 +2719,7 @@ namespace BrateTro
             tabPage1.Controls.Add(txt_nation);
             tabPage1.Controls.Add(comboBox_nation);
             tabPage1.Controls.Add(txt_dept);
+            tabPage1.Controls.Add(lblLastname);
             tabPage1.Location = new Point(1, 22);
             tabPage1.Name = "tabPage1";
             tabPage1.Padding = new Padding(3);
@@ -3255,13 +3262,13 @@ namespace BrateTro
             tabPage3.Controls.Add(btn_dropCollType);
             tabPage3.Controls.Add(panel6);
             tabPage3.Controls.Add(panel5);
-            tabPage3.Controls.Add(label_qualityL);
-            tabPage3.Controls.Add(label_qualityR);
             tabPage3.Controls.Add(txt_collType);
             tabPage3.Controls.Add(comboBox_collType);
             tabPage3.Controls.Add(panel_vedioImage);
             tabPage3.Controls.Add(irisColCtrl1);
             tabPage3.Controls.Add(axIrisDevCtrl1);
+            tabPage3.Controls.Add(label_qualityL);
+            tabPage3.Controls.Add(label_qualityR);
             tabPage3.Location = new Point(1, 22);
             tabPage3.Name = "tabPage3";
             tabPage3.Padding = new Padding(3);

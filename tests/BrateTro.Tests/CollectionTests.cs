@@ -38,6 +38,19 @@ public class CollectionTests
         Assert.Equal("女", TestUi.Run(() => row.Cells["Column_sex"].Value));
         Assert.Equal("未上传", TestUi.Run(() => row.Cells["Column_flagUpload"].Value));
         Assert.Equal(dept, TestUi.Run(() => row.Cells["Column_dept"].Value));
+        // The longest upload state is shown whole.
+        using (System.Data.SQLite.SQLiteCommand cmd = new System.Data.SQLite.SQLiteCommand("UPDATE sys_person SET FLAG_UPLOAD='3' WHERE ID=@id", _SqliteHelper.sqliteConnection))
+        {
+            cmd.Parameters.AddWithValue("@id", personId);
+            cmd.ExecuteNonQuery();
+        }
+        list = OpenList();
+        TestUi.Run(() =>
+        {
+            DataGridViewCell state = FindRow(list, "李秀英").Cells["Column_flagUpload"];
+            Assert.Equal("上传失败，部门不存在", state.Value);
+            Assert.True(TextRenderer.MeasureText((string)state.Value, state.InheritedStyle.Font).Width < state.OwningColumn.Width);
+        });
 
         CtrlDetail detail = OpenDetail(list, "李秀英");
         TestUi.Run(() =>
@@ -62,18 +75,24 @@ public class CollectionTests
     public void EditSavedChangesNameNationAndDepartment()
     {
         AddPerson("王建国", "1", AddDept("原单位" + random.Next(1000)));
-        string newDeptId = AddDept("新单位" + random.Next(1000));
+        // Listed last, so that it is not the node the tree selects by itself.
+        string newDeptId = AddDept("新单位" + random.Next(1000), 99);
         CtrlDetail detail = OpenDetail(OpenList(), "王建国");
         TestUi.Run(() =>
         {
             TestUi.Find<Button>(detail, "btn_edit").PerformClick();
             TestUi.Find<TextBox>(detail, "txt_edit_name").Text = "王建军";
             TestUi.Find<ComboBox>(detail, "comboBox_edit_nation").SelectedItem = nation.回族;
-            TestUi.Find<Button>(detail, "btn_dropDept").PerformClick();
+            TestUi.Click(TestUi.Find<Button>(detail, "btn_dropDept"));
             TreeView tree = TestUi.Find<TreeView>(detail, "treeView_dept");
             foreach (TreeNode node in tree.Nodes)
-                if ((string)node.Tag == newDeptId)
-                    tree.SelectedNode = node;
+            {
+                if ((string)node.Tag != newDeptId)
+                    continue;
+                node.EnsureVisible();
+                TestUi.Click(tree, new Point(node.Bounds.X + node.Bounds.Width / 2, node.Bounds.Y + node.Bounds.Height / 2));
+                break;
+            }
             TestUi.Find<Button>(detail, "btn_saveEdit").PerformClick();
             Assert.Equal("王建军", TestUi.Find<Label>(detail, "label_det_name").Text);
         });
@@ -161,13 +180,14 @@ public class CollectionTests
         return person;
     }
 
-    private static string AddDept(string simplename)
+    private static string AddDept(string simplename, int num = 0)
     {
         Dept dept = new Dept();
         dept.Id = random.Next(100000, 999999).ToString();
         dept.Pid = "0";
         dept.Simplename = simplename;
         dept.Fullname = simplename;
+        dept.Num = num;
         Assert.Equal(0, ((IDeptService)DbService.getEntity("IDeptService")).AddDept(dept));
         return dept.Id;
     }

@@ -117,6 +117,26 @@ public class EnrollTests : IDisposable
         }
     }
 
+    [Fact]
+    public void ShownByACallerThatOpensNoDatabaseItListsTheStoredPeople()
+    {
+        long id = AddPerson("注册戊", "1");
+        SQLiteConnection programs = _SqliteHelper.sqliteConnection;
+        _SqliteHelper.sqliteConnection = null;
+        try
+        {
+            Open();
+            TestUi.Run(() => RowOf(id));
+            Assert.Empty(TestUi.TakeMessages());
+        }
+        finally
+        {
+            if (_SqliteHelper.sqliteConnection != null)
+                _SqliteHelper.sqliteConnection.Close();
+            _SqliteHelper.sqliteConnection = programs;
+        }
+    }
+
     private long AddPerson(string name, string sex)
     {
         return TestUi.Run(() =>

@@ -1,7 +1,9 @@
 using System;
 using System.Data;
 using System.Data.SQLite;
+using System.Drawing;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using BrateTro;
 using BrateTro.irisDb;
@@ -16,6 +18,7 @@ using Xunit;
 public class MainTests : IDisposable
 {
     private readonly string eyes = Path.Combine(Path.GetTempPath(), "bratetro-main-" + Guid.NewGuid().ToString("N"));
+    private static readonly Random random = new Random();
     private readonly FormMain form;
 
     public MainTests()
@@ -126,6 +129,99 @@ public class MainTests : IDisposable
     }
 
     [Fact]
+    public void FirstPersonKeepsTheShownNationAndTheClickedChildDepartment()
+    {
+        IDeptService depts = (IDeptService)DbService.getEntity("IDeptService");
+        string parentId = random.Next(100000, 200000).ToString();
+        string childId = random.Next(200000, 300000).ToString();
+        depts.AddDept(new Dept { Id = parentId, Pid = "0", Simplename = "上级" + parentId, Fullname = "上级单位" + parentId, Pids = "0", Version = "1", Num = 9, Tips = "" });
+        depts.AddDept(new Dept { Id = childId, Pid = parentId, Simplename = "下级" + childId, Fullname = "下级单位" + childId, Pids = "0," + parentId, Version = "1", Num = 1, Tips = "" });
+        TestUi.WriteEye(eyes, "left", 61);
+        TestUi.WriteEye(eyes, "right", 62);
+        TestUi.Run(() =>
+        {
+            // The window opens.
+            typeof(FormMain).GetMethod("FormMain_Shown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+            Assert.Equal("汉族", TestUi.Find<TextBox>(form, "txt_nation").Text);
+            TestUi.Find<TextBox>(form, "txt_name").Text = "钱一";
+            TestUi.Click(TestUi.Find<Button>(form, "btn_dropNation"));
+            ComboBox nations = TestUi.Find<ComboBox>(form, "comboBox_nation");
+            Assert.True(nations.DroppedDown);
+            nations.DroppedDown = false;
+
+            // The open tree lies above the boxes below it. Opening a [+] focuses the tree, which selects its
+            // top node by itself: no pick. The child clicked is.
+            TestUi.Click(TestUi.Find<Button>(form, "btn_dropDept"));
+            TreeView tree = TestUi.Find<TreeView>(form, "treeView_dept");
+            TextBox nation = TestUi.Find<TextBox>(form, "txt_nation");
+            Assert.Same(tree, TestUi.ControlAt(nation, new Point(nation.Width / 2, nation.Height / 2)));
+            TreeNode parent = null;
+            foreach (TreeNode node in tree.Nodes)
+                if ((string)node.Tag == parentId)
+                    parent = node;
+            parent.EnsureVisible();
+            TestUi.Click(tree, new Point(parent.Bounds.Left - 10, parent.Bounds.Top + parent.Bounds.Height / 2));
+            Assert.True(parent.IsExpanded && tree.Visible);
+            Assert.Equal("", TestUi.Find<TextBox>(form, "txt_dept").Text);
+            parent.Nodes[0].EnsureVisible();
+            TestUi.Click(tree, Middle(parent.Nodes[0].Bounds));
+            Assert.False(tree.Visible);
+            Assert.Equal("下级单位" + childId, TestUi.Find<TextBox>(form, "txt_dept").Text);
+            TestUi.Find<Button>(form, "btn_nextStep12").PerformClick();
+        });
+        Capture();
+        TestUi.Answers.Enqueue(DialogResult.Yes);
+        TestUi.Run(() => TestUi.Find<Button>(form, "btn_save").PerformClick());
+        Assert.Contains("保存成功！\n是否继续添加人员？", TestUi.TakeMessages());
+        Assert.Equal("1", Scalar<string>("SELECT NATION FROM sys_person WHERE NAME=@p0", "钱一"));
+        Assert.Equal(Convert.ToInt64(childId), Scalar("SELECT DEPTID FROM sys_person WHERE NAME=@p0", "钱一"));
+    }
+
+    [Fact]
+    public void OverwriteByTheLeftEyeKeepsTheRightEyeTemplate()
+    {
+        TestUi.WriteEye(eyes, "left", 41);
+        TestUi.WriteEye(eyes, "right", 42);
+        long first = SavePerson("孙甲", "");
+        FillStep1("孙乙");
+        Capture();
+        TestUi.Answers.Enqueue(DialogResult.Yes);
+        TestUi.Answers.Enqueue(DialogResult.Yes);
+        TestUi.Run(() => TestUi.Find<Button>(form, "btn_save").PerformClick());
+        Assert.Equal(new[] { "已存在此虹膜信息，是否继续保存，将之前的人员信息及虹膜信息覆盖？", "保存成功！\n是否继续添加人员？" }, TestUi.TakeMessages());
+        Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM sys_person WHERE ID=@p0", first));
+
+        // An unknown left eye: the right one alone names the new person.
+        TestUi.WriteEye(eyes, "left", 43);
+        TestUi.Run(() => TestUi.Call(form, "click4"));
+        Assert.Equal("孙乙", Recognise());
+    }
+
+    [Fact]
+    public void RightEyeCollectionIsRecognised()
+    {
+        TestUi.WriteEye(eyes, "left", 51);
+        TestUi.WriteEye(eyes, "right", 52);
+        FillStep1("周丙");
+        TestUi.Run(() =>
+        {
+            TestUi.Click(TestUi.Find<Button>(form, "btn_dropCollType"));
+            ComboBox collTypes = TestUi.Find<ComboBox>(form, "comboBox_collType");
+            Assert.True(collTypes.DroppedDown);
+            collTypes.SelectedItem = collType.右眼;
+            collTypes.DroppedDown = false;
+        });
+        Capture();
+        TestUi.Answers.Enqueue(DialogResult.Yes);
+        TestUi.Run(() => TestUi.Find<Button>(form, "btn_save").PerformClick());
+        Assert.Contains("保存成功！\n是否继续添加人员？", TestUi.TakeMessages());
+        Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM sys_person p JOIN iris_data d ON d.PERSON_ID=p.ID WHERE p.NAME=@p0 AND d.IRIS_L1 IS NULL", "周丙"));
+
+        TestUi.Run(() => TestUi.Call(form, "click4"));
+        Assert.Equal("周丙", Recognise());
+    }
+
+    [Fact]
     public void SecondDeviceCapturesOneEyeAndForceCaptures()
     {
         TestUi.WriteEye(eyes, "left", 31);
@@ -155,7 +251,7 @@ public class MainTests : IDisposable
         Directory.CreateDirectory(eyes);
         using (System.Drawing.Bitmap photo = new System.Drawing.Bitmap(30, 32, System.Drawing.Imaging.PixelFormat.Format24bppRgb))
             photo.Save(Path.Combine(eyes, "photo.bmp"), System.Drawing.Imaging.ImageFormat.Bmp);
-        File.WriteAllText(card, "name=孙七\nsex=2\nnation=03\nbirth=19850512\naddress=北京市东城区\nid=110101198505120028\nauthority=东城分局\nstart=20100101\nend=20300101\nphoto=photo.bmp\n");
+        File.WriteAllText(card, "name=孙七\nsex=2\nnation=03\nbirth=19850512\naddress=北京市东城区\nid=110101198505120029\nauthority=东城分局\nstart=20100101\nend=20300101\nphoto=photo.bmp\n");
         Environment.SetEnvironmentVariable("BRATETRO_IDCARD", card);
         TestUi.Run(() => TestUi.Find<Button>(form, "btn_readCard").PerformClick());
         Assert.Empty(TestUi.TakeMessages());
@@ -165,7 +261,7 @@ public class MainTests : IDisposable
             Assert.True(TestUi.Find<RadioButton>(form, "radio_female").Checked);
             Assert.Equal(nation.回族, TestUi.Find<ComboBox>(form, "comboBox_nation").SelectedItem);
             Assert.Equal("1985-05-12", TestUi.Find<TextBox>(form, "txt_birthday").Text);
-            Assert.Equal("110101198505120028", TestUi.Find<TextBox>(form, "txt_IDCardNo").Text);
+            Assert.Equal("110101198505120029", TestUi.Find<TextBox>(form, "txt_IDCardNo").Text);
             Assert.NotNull(TestUi.Find<PictureBox>(form, "pic_IDFace").Image);
         });
 
@@ -221,12 +317,18 @@ public class MainTests : IDisposable
         TestUi.Run(() =>
         {
             TestUi.Find<TextBox>(form, "txt_name").Text = name;
-            TestUi.Find<Button>(form, "btn_dropDept").PerformClick();
+            TestUi.Click(TestUi.Find<Button>(form, "btn_dropDept"));
             TreeView tree = TestUi.Find<TreeView>(form, "treeView_dept");
-            tree.SelectedNode = tree.Nodes[0];
+            TestUi.Click(tree, Middle(tree.Nodes[0].Bounds));
+            Assert.Equal(tree.Nodes[0].Text, TestUi.Find<TextBox>(form, "txt_dept").Text);
             TestUi.Find<Button>(form, "btn_nextStep12").PerformClick();
             Assert.Equal(1, TestUi.Find<TabControl>(form, "tabControl_Main").SelectedIndex);
         });
+    }
+
+    private static Point Middle(Rectangle bounds)
+    {
+        return new Point(bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2);
     }
 
     private void Capture()

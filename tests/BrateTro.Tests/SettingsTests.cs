@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -129,7 +130,7 @@ public class SettingsTests
 
         SelectRow(CtrlUser.ctrlUser.dataGridView1, account);
         TestUi.Answers.Enqueue(DialogResult.Yes);
-        TestUi.Run(() => TestUi.Find<Button>(sys, "btn_del").PerformClick());
+        TestUi.Run(() => TestUi.Click(TestUi.Find<Button>(sys, "btn_del")));
         Assert.Equal(new[] { "确定删除用户" + account + "？", "删除成功" }, TestUi.TakeMessages());
         Assert.DoesNotContain(account, TestUi.Run(() => GridColumn(CtrlUser.ctrlUser.dataGridView1, 1)));
         Assert.Null(userService.login(new User { UserId = account, Password = "123456" }));
@@ -183,10 +184,80 @@ public class SettingsTests
 
             SelectRow(CtrlDevice.ctrlDevice.dataGridView1, code);
             TestUi.Answers.Enqueue(DialogResult.Yes);
-            TestUi.Run(() => TestUi.Find<Button>(sys, "btn_del").PerformClick());
+            TestUi.Run(() => TestUi.Click(TestUi.Find<Button>(sys, "btn_del")));
             Assert.Equal(new[] { "确定删除设备" + code + "？", "删除成功" }, TestUi.TakeMessages());
             Assert.DoesNotContain(code, TestUi.Run(() => GridColumn(CtrlDevice.ctrlDevice.dataGridView1, 1)));
         });
+    }
+
+    [Fact]
+    public void EveryTabShowsItsButtonsAndItsGridWithItsTextsInsideTheWindow()
+    {
+        ((IDeptService)DbService.getEntity("IDeptService")).AddDept(new Dept { Id = random.Next(100000, 999999).ToString(), Pid = "0", Simplename = "显示单位", Fullname = "显示单位", Pids = "0", Version = "1", Num = 1, Tips = "" });
+        ((IDeviceService)DbService.getEntity("IDeviceService")).AddDevice(new Device { DeviceCode = "SHOW" + random.Next(100000), Ip = "127.0.0.1", Port = "8090", Remarks = "" });
+        CtrlSysForm sys = OpenSettings("click3");
+        foreach (string tab in new[] { "label_device", "label_dept", "label_user", "label_sys" })
+        {
+            TestUi.Run(() =>
+            {
+                TestUi.Click(TestUi.Find<Label>(sys, tab));
+                foreach (Control control in Descendants(sys))
+                {
+                    if (!control.Visible)
+                        continue;
+                    if (control is Button)
+                    {
+                        foreach (Point corner in new[] { new Point(1, 1), new Point(control.Width - 2, 1), new Point(1, control.Height - 2), new Point(control.Width - 2, control.Height - 2) })
+                            Assert.Same(control, Shown(control, corner));
+                    }
+                    DataGridView grid = control as DataGridView;
+                    if (grid == null)
+                        continue;
+                    int right = 0;
+                    foreach (DataGridViewColumn column in grid.Columns)
+                    {
+                        if (!column.Visible)
+                            continue;
+                        right += column.Width;
+                        Assert.Same(grid, Shown(grid, new Point(right - 2, 2)));
+                    }
+                    Assert.Same(grid, Shown(grid, new Point(1, grid.Height - 2)));
+                    // The first row's texts are drawn.
+                    grid.ClearSelection();
+                    Rectangle row = grid.GetRowDisplayRectangle(0, true);
+                    int dark = 0;
+                    using (Bitmap bitmap = new Bitmap(grid.Width, grid.Height))
+                    {
+                        grid.DrawToBitmap(bitmap, new Rectangle(0, 0, grid.Width, grid.Height));
+                        for (int y = row.Top; y < row.Bottom; y++)
+                            for (int x = row.Left; x < row.Right; x++)
+                                if (bitmap.GetPixel(x, y).GetBrightness() < 0.5f)
+                                    dark++;
+                    }
+                    Assert.True(dark > 50, grid.Parent.Name + " draws no text");
+                }
+            });
+        }
+    }
+
+    /// <summary>The control, when the X server shows it (or one of its parts) at this point of it; else null.</summary>
+    private static Control Shown(Control control, Point point)
+    {
+        Control hit = TestUi.ControlAt(control, point);
+        while (hit != null && hit != control)
+            hit = hit.Parent;
+        return hit;
+    }
+
+    private static System.Collections.Generic.List<Control> Descendants(Control parent)
+    {
+        System.Collections.Generic.List<Control> all = new System.Collections.Generic.List<Control>();
+        foreach (Control child in parent.Controls)
+        {
+            all.Add(child);
+            all.AddRange(Descendants(child));
+        }
+        return all;
     }
 
     /// <summary>Places the settings page in panel_Insert as FormMain's 系统设置 does and opens a tab (clickN).</summary>

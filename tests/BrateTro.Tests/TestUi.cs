@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using BrateTro;
@@ -153,6 +155,64 @@ public static class TestUi
             bitmap.Save(Path.Combine(folder, name + ".png"), ImageFormat.Png);
         }
     }
+
+    /// <summary>
+    /// The control that the X server shows at this point of the control (client coordinates): the one that a
+    /// mouse click there reaches, or null when no window of the program is there.
+    /// </summary>
+    public static Control ControlAt(Control control, Point point)
+    {
+        Assembly forms = typeof(Control).Assembly;
+        Type x11 = forms.GetType("System.Windows.Forms.XplatUIX11");
+        BindingFlags flags = BindingFlags.Static | BindingFlags.NonPublic;
+        Point screen = control.PointToScreen(point);
+        IntPtr window;
+        lock (x11.GetField("XlibLock", flags).GetValue(null))
+        {
+            IntPtr display = (IntPtr)x11.GetField("DisplayHandle", flags).GetValue(null);
+            IntPtr root = (IntPtr)x11.GetField("RootWindow", flags).GetValue(null);
+            IntPtr child;
+            int x, y;
+            window = root;
+            while (XTranslateCoordinates(display, root, window, screen.X, screen.Y, out x, out y, out child) && child != IntPtr.Zero)
+                window = child;
+        }
+        Type hwndType = forms.GetType("System.Windows.Forms.Hwnd");
+        object hwnd = hwndType.GetMethod("ObjectFromWindow", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Invoke(null, new object[] { window });
+        return hwnd == null ? null : Control.FromHandle((IntPtr)hwndType.GetProperty("Handle").GetValue(hwnd));
+    }
+
+    /// <summary>
+    /// A left click at this point of the control (client coordinates), as the mouse gives it: the press goes to
+    /// the control that the X server shows there, the release to the same control while it is still shown, else
+    /// to the one shown there then.
+    /// </summary>
+    public static void Click(Control control, Point point)
+    {
+        Control target = ControlAt(control, point);
+        if (target == null)
+            throw new Exception("no window of the program at " + point + " of " + control.Name);
+        Send(target, 0x201, 1, control.PointToScreen(point));   // WM_LBUTTONDOWN
+        target = target.Visible ? target : ControlAt(control, point);
+        if (target != null)
+            Send(target, 0x202, 0, control.PointToScreen(point));   // WM_LBUTTONUP
+    }
+
+    private static void Send(Control target, int message, int buttons, Point screen)
+    {
+        Point p = target.PointToClient(screen);
+        typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic)
+            .Invoke(target, new object[] { Message.Create(target.Handle, message, (IntPtr)buttons, (IntPtr)((p.Y << 16) | (p.X & 0xFFFF))) });
+    }
+
+    /// <summary>A click in the middle of the control.</summary>
+    public static void Click(Control control)
+    {
+        Click(control, new Point(control.Width / 2, control.Height / 2));
+    }
+
+    [DllImport("libX11")]
+    private static extern bool XTranslateCoordinates(IntPtr display, IntPtr source, IntPtr destination, int x, int y, out int destinationX, out int destinationY, out IntPtr child);
 
     private static void AnswerMessageBoxes()
     {

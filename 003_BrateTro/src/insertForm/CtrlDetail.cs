@@ -458,6 +458,13 @@ namespace BrateTro.insertForm
 
         private void treeView_dept_AfterSelect(object sender, TreeViewEventArgs e)
         {
+            // The tree selects its top node by itself when it takes focus. That is no pick, and it
+            // is undone so that a click on the top node still picks it.
+            if (e.Action == TreeViewAction.Unknown)
+            {
+                treeView_dept.SelectedNode = null;
+                return;
+            }
             // Tag holds the id string set when the tree was filled. deptId stays empty until a
             // node is picked, and only then does saving change the person's department.
             deptId = treeView_dept.SelectedNode.Tag.ToString();

@@ -118,7 +118,7 @@ namespace BrateTro
                 update += (i > 0 ? ", " : "") + columns[i] + " = excluded." + columns[i];
             }
             sql += ") ON CONFLICT(ID) DO UPDATE SET " + update;
-            using (SQLiteCommand cmd = new SQLiteCommand(sql, _SqliteHelper.sqliteConnection))
+            using (SQLiteCommand cmd = new SQLiteCommand(sql, Connection()))
             {
                 cmd.Parameters.AddWithValue("@id", id);
                 for (int i = 0; i < values.Length; i++)
@@ -127,9 +127,20 @@ namespace BrateTro
             }
         }
 
+        /// <summary>
+        /// The program's connection, opened here when nothing has opened it yet (a caller that
+        /// only shows FormEnroll).
+        /// </summary>
+        private static SQLiteConnection Connection()
+        {
+            if (_SqliteHelper.sqliteConnection == null)
+                _SqliteHelper.OpenDB();
+            return _SqliteHelper.sqliteConnection;
+        }
+
         private static DataSet Query(string sql, string id)
         {
-            using (SQLiteCommand cmd = new SQLiteCommand(sql, _SqliteHelper.sqliteConnection))
+            using (SQLiteCommand cmd = new SQLiteCommand(sql, Connection()))
             using (SQLiteDataAdapter adapter = new SQLiteDataAdapter(cmd))
             {
                 if (id != null)

@@ -139,13 +139,14 @@ namespace BrateTro.insertForm.collection
             // 
             // Column_collTime
             // 
-            this.Column_collTime.FillWeight = 160F;
+            this.Column_collTime.FillWeight = 150F;
             this.Column_collTime.HeaderText = "采集时间";
             this.Column_collTime.Name = "Column_collTime";
             this.Column_collTime.ReadOnly = true;
             // 
             // Column_flagUpload
             // 
+            this.Column_flagUpload.FillWeight = 140F;
             this.Column_flagUpload.HeaderText = "上传状态";
             this.Column_flagUpload.Name = "Column_flagUpload";
             this.Column_flagUpload.ReadOnly = true;

@@ -46,7 +46,9 @@ namespace BrateTro.insertForm.sysSetting
             this.col_port,
             this.col_remarks});
             dataGridViewCellStyle2.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            dataGridViewCellStyle2.ForeColor = System.Drawing.Color.FromArgb(51, 51, 51);
             dataGridViewCellStyle2.SelectionBackColor = System.Drawing.Color.FromArgb(47, 111, 198);
+            dataGridViewCellStyle2.SelectionForeColor = System.Drawing.Color.White;
             this.dataGridView1.DefaultCellStyle = dataGridViewCellStyle2;
             this.dataGridView1.EnableHeadersVisualStyles = false;
             this.dataGridView1.Location = new System.Drawing.Point(25, 45);
@@ -89,7 +91,7 @@ namespace BrateTro.insertForm.sysSetting
             // CtrlDevice
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.FromArgb(236, 238, 242);
             this.BackgroundImage = global::BrateTro.Properties.Resources.白色阴影底框详情页;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;

@@ -192,7 +192,7 @@ namespace BrateTro.insertForm.sysSetting {
             // CtrlServer
             // 
             this.AutoScaleDimensions = new SizeF(6F, 12F);
-            this.AutoScaleMode = AutoScaleMode.Font;
+            this.AutoScaleMode = AutoScaleMode.None;
             this.BackColor = Color.FromArgb(236, 238, 242);
             this.BackgroundImage = global::BrateTro.Properties.Resources.白色阴影底框详情页;
             this.BackgroundImageLayout = ImageLayout.Stretch;

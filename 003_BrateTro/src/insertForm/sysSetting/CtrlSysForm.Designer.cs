@@ -347,7 +347,7 @@ namespace BrateTro.insertForm.sysSetting
             // CtrlSysForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.FromArgb(236, 238, 242);
             this.Controls.Add(this.btn_initDevData);
             this.Controls.Add(this.btn_edit);
