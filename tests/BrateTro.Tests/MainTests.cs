@@ -132,8 +132,8 @@ public class MainTests : IDisposable
     public void FirstPersonKeepsTheShownNationAndTheClickedChildDepartment()
     {
         IDeptService depts = (IDeptService)DbService.getEntity("IDeptService");
-        string parentId = random.Next(100000, 200000).ToString();
-        string childId = random.Next(200000, 300000).ToString();
+        string parentId = random.Next(1000000, 2000000).ToString();
+        string childId = random.Next(2000000, 3000000).ToString();
         depts.AddDept(new Dept { Id = parentId, Pid = "0", Simplename = "上级" + parentId, Fullname = "上级单位" + parentId, Pids = "0", Version = "1", Num = 9, Tips = "" });
         depts.AddDept(new Dept { Id = childId, Pid = parentId, Simplename = "下级" + childId, Fullname = "下级单位" + childId, Pids = "0," + parentId, Version = "1", Num = 1, Tips = "" });
         TestUi.WriteEye(eyes, "left", 61);
@@ -173,7 +173,7 @@ public class MainTests : IDisposable
         TestUi.Answers.Enqueue(DialogResult.Yes);
         TestUi.Run(() => TestUi.Find<Button>(form, "btn_save").PerformClick());
         Assert.Contains("保存成功！\n是否继续添加人员？", TestUi.TakeMessages());
-        Assert.Equal("1", Scalar<string>("SELECT NATION FROM sys_person WHERE NAME=@p0", "钱一"));
+        Assert.Equal(((int)nation.汉族).ToString(), Scalar<string>("SELECT NATION FROM sys_person WHERE NAME=@p0", "钱一"));
         Assert.Equal(Convert.ToInt64(childId), Scalar("SELECT DEPTID FROM sys_person WHERE NAME=@p0", "钱一"));
     }
 
