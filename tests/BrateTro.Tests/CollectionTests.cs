@@ -90,7 +90,7 @@ public class CollectionTests
                 if ((string)node.Tag != newDeptId)
                     continue;
                 node.EnsureVisible();
-                TestUi.Click(tree, new Point(node.Bounds.X + node.Bounds.Width / 2, node.Bounds.Y + node.Bounds.Height / 2));
+                TestUi.Click(tree, TestUi.Middle(node.Bounds));
                 break;
             }
             TestUi.Find<Button>(detail, "btn_saveEdit").PerformClick();

@@ -154,7 +154,7 @@ public class MainTests : IDisposable
             TestUi.Click(TestUi.Find<Button>(form, "btn_dropDept"));
             TreeView tree = TestUi.Find<TreeView>(form, "treeView_dept");
             TextBox nation = TestUi.Find<TextBox>(form, "txt_nation");
-            Assert.Same(tree, TestUi.ControlAt(nation, new Point(nation.Width / 2, nation.Height / 2)));
+            Assert.Same(tree, TestUi.ControlAt(nation, TestUi.Middle(nation.ClientRectangle)));
             TreeNode parent = null;
             foreach (TreeNode node in tree.Nodes)
                 if ((string)node.Tag == parentId)
@@ -164,7 +164,7 @@ public class MainTests : IDisposable
             Assert.True(parent.IsExpanded && tree.Visible);
             Assert.Equal("", TestUi.Find<TextBox>(form, "txt_dept").Text);
             parent.Nodes[0].EnsureVisible();
-            TestUi.Click(tree, Middle(parent.Nodes[0].Bounds));
+            TestUi.Click(tree, TestUi.Middle(parent.Nodes[0].Bounds));
             Assert.False(tree.Visible);
             Assert.Equal("下级单位" + childId, TestUi.Find<TextBox>(form, "txt_dept").Text);
             TestUi.Find<Button>(form, "btn_nextStep12").PerformClick();
@@ -319,16 +319,11 @@ public class MainTests : IDisposable
             TestUi.Find<TextBox>(form, "txt_name").Text = name;
             TestUi.Click(TestUi.Find<Button>(form, "btn_dropDept"));
             TreeView tree = TestUi.Find<TreeView>(form, "treeView_dept");
-            TestUi.Click(tree, Middle(tree.Nodes[0].Bounds));
+            TestUi.Click(tree, TestUi.Middle(tree.Nodes[0].Bounds));
             Assert.Equal(tree.Nodes[0].Text, TestUi.Find<TextBox>(form, "txt_dept").Text);
             TestUi.Find<Button>(form, "btn_nextStep12").PerformClick();
             Assert.Equal(1, TestUi.Find<TabControl>(form, "tabControl_Main").SelectedIndex);
         });
-    }
-
-    private static Point Middle(Rectangle bounds)
-    {
-        return new Point(bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2);
     }
 
     private void Capture()

@@ -208,7 +208,12 @@ public static class TestUi
     /// <summary>A click in the middle of the control.</summary>
     public static void Click(Control control)
     {
-        Click(control, new Point(control.Width / 2, control.Height / 2));
+        Click(control, Middle(control.ClientRectangle));
+    }
+
+    public static Point Middle(Rectangle bounds)
+    {
+        return new Point(bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2);
     }
 
     [DllImport("libX11")]
