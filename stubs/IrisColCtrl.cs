@@ -13,7 +13,8 @@ namespace IrisCtrl
         /// info is JSON with flgResult, hmzp_zy / hmzp_yy (Base64 BMP of the left / right eye),
         /// cjtphs (capture time in ms) and zy_xxzlpf / yy_xxzlpf (quality, e.g. "85.20"). An eye that
         /// was asked for and has no image comes back as a text holding 左眼 or 右眼 in both its
-        /// image and its score; an eye not asked for has an empty image and such a score.
+        /// image and its score; an eye not asked for has an empty image and the score "0", as on
+        /// the other device.
         /// </summary>
         public delegate void CaptureHandler(string info);
 
@@ -63,8 +64,8 @@ namespace IrisCtrl
             info["hmzp_zy"] = left != null ? left.Image : (captureLeft ? "左眼未采集到虹膜图像" : "");
             info["hmzp_yy"] = right != null ? right.Image : (captureRight ? "右眼未采集到虹膜图像" : "");
             info["cjtphs"] = watch.ElapsedMilliseconds.ToString();
-            info["zy_xxzlpf"] = left != null ? left.QualityText : "左眼未采集";
-            info["yy_xxzlpf"] = right != null ? right.QualityText : "右眼未采集";
+            info["zy_xxzlpf"] = left != null ? left.QualityText : (captureLeft ? "左眼未采集" : "0");
+            info["yy_xxzlpf"] = right != null ? right.QualityText : (captureRight ? "右眼未采集" : "0");
             CaptureHandler handler = CaptureEvent;
             if (handler != null)
                 handler(EyeImageSource.ToJson(info));

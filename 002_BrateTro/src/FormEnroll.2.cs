@@ -861,7 +861,11 @@ namespace BrateTro
                 string str = basestr;
                 byte[] bp = Convert.FromBase64String(str);
                 System.IO.MemoryStream ms = new System.IO.MemoryStream(bp);
-                System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(ms);
+                // A bitmap read from a stream needs the stream for as long as it lives, so a copy
+                // is returned and the stream is closed.
+                System.Drawing.Bitmap decoded = new System.Drawing.Bitmap(ms);
+                System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(decoded);
+                decoded.Dispose();
                 ms.Close();
                 ms.Dispose();
                 bmpReturn = bitmap;

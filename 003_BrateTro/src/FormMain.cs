@@ -894,6 +894,7 @@ namespace BrateTro
                     LogHelper.WriteLog(MethodBase.GetCurrentMethod().DeclaringType, msg);
                     axIrisDevCtrl1.StopCapture();
                     axIrisDevCtrl1.IrisClose();
+                    devInited = false;
                 }
                 finally
                 {
@@ -927,8 +928,8 @@ namespace BrateTro
                     string brightness = "1A";
                     string param = "{\"white_brightness\":\"" + brightness + "\"}";
                     // devInited is static and shared by both device branches, by force capture and
-                    // by recognition. Whichever path runs first initialises the device once for
-                    // the whole process.
+                    // by recognition. Whichever path runs first initialises the device, once for
+                    // the whole process unless a failed save has closed it.
                     if (!devInited)
                     {
                         int ret = irisColCtrl1.IrisInit(param);
@@ -938,6 +939,7 @@ namespace BrateTro
                         }
                         else
                         {
+                            isCapturing = false;
                             btn_captureIris.Enabled = true;
                             btn_dropCollType.Enabled = true;
                             txt_collType.Enabled = true;
@@ -967,14 +969,18 @@ namespace BrateTro
                         param = "{\"eyeType\":\"" + eyeType + "\"}";
                         Thread.Sleep(100);
                         int ret = irisColCtrl1.StartCapture(param);
-                        // CaptureEvent is only attached when StartCapture returns 0. Capture()
-                        // below is called either way.
+                        // CaptureEvent is only attached when StartCapture returns 0. Any other
+                        // result gives no callback, so the start is undone. Capture() below is
+                        // called either way.
                         if (ret == 0)
                             irisColCtrl1.CaptureEvent += new IrisCtrl.IrisColCtrl.CaptureHandler(CaptureEvent);
+                        else
+                            captureStartFailed();
                         irisColCtrl1.Capture();
                     }
                     catch (Exception)
                     {
+                        captureStartFailed();
                     }
                     isCaptureForce = false;
                 }
@@ -998,6 +1004,7 @@ namespace BrateTro
                         }
                         else
                         {
+                            isCapturing = false;
                             axIrisDevCtrl1.IrisClose();
                             btn_captureIris.Enabled = true;
                             btn_dropCollType.Enabled = true;
@@ -1021,6 +1028,7 @@ namespace BrateTro
                     }
                     catch (Exception)
                     {
+                        captureStartFailed();
                     }
                     isCaptureForce = false;
                 }
@@ -1057,6 +1065,7 @@ namespace BrateTro
                     }
                     else
                     {
+                        isCapturing = false;
                         axIrisDevCtrl1.IrisClose();
                         btn_captureIris.Enabled = true;
                         btn_captureForce.Enabled = true;
@@ -1080,6 +1089,8 @@ namespace BrateTro
                 }
                 catch (Exception)
                 {
+                    btn_captureForce.Enabled = true;
+                    captureStartFailed();
                 }
                 // While isCaptureForce is true, the callbacks hide the green quality labels but
                 // still store the scores. axIrisDevCtrl1_OnCapture also re-enables this button
@@ -1090,6 +1101,23 @@ namespace BrateTro
             {
                 MessageBox.Show(ex.Message);
             }
+        }
+
+        /// <summary>
+        /// A capture that did not start gives no callback. What starting it disabled is enabled
+        /// again here, in collection as in recognition, and the failure is shown.
+        /// </summary>
+        private void captureStartFailed()
+        {
+            isCapturing = false;
+            btn_startRecog.Enabled = true;
+            btn_captureIris.Enabled = true;
+            btn_dropCollType.Enabled = true;
+            txt_collType.Enabled = true;
+            comboBox_collType.Enabled = true;
+            panel_vedioImage.Visible = true;
+            btn_dropCollType.BackColor = Color.White;
+            MessageBox.Show("采集设备启动失败，请重试！", "错误", MessageBoxButtons.OK);
         }
 
         private void btn_resetDev_Click(object sender, EventArgs e)
@@ -1439,10 +1467,10 @@ namespace BrateTro
                         hmzp_zy = result.Hmzp_zy;
                         hmzp_yy = result.Hmzp_yy;
                         // Only the first four characters of each score are kept. For example,
-                        // "87.65" becomes "87.6". Shorter text throws, and the catch below reports
-                        // it as a capture error.
-                        string leftScore = result.Zy_xxzlpf.Substring(0, 4);
-                        string rightScore = result.Yy_xxzlpf.Substring(0, 4);
+                        // "87.65" becomes "87.6". Shorter text, such as the "0" of an eye that was
+                        // not captured, is kept whole.
+                        string leftScore = result.Zy_xxzlpf.Length > 4 ? result.Zy_xxzlpf.Substring(0, 4) : result.Zy_xxzlpf;
+                        string rightScore = result.Yy_xxzlpf.Length > 4 ? result.Yy_xxzlpf.Substring(0, 4) : result.Yy_xxzlpf;
                         if (comboBox_collType.Text == "双眼" || comboBox_collType.Text == "左眼")
                         {
                             if (hmzp_zy != null && hmzp_zy.ToString() != "")
@@ -1567,10 +1595,13 @@ namespace BrateTro
                         int ret = irisColCtrl1.StartCapture(param);
                         if (ret == 0)
                             irisColCtrl1.CaptureEvent += new IrisCtrl.IrisColCtrl.CaptureHandler(CaptureEvent);
+                        else
+                            captureStartFailed();
                         irisColCtrl1.Capture();
                     }
                     catch (Exception)
                     {
+                        captureStartFailed();
                     }
                     isCaptureForce = false;
                 }
@@ -1605,6 +1636,7 @@ namespace BrateTro
                     }
                     catch (Exception)
                     {
+                        captureStartFailed();
                     }
                     isCaptureForce = false;
                 }
@@ -1637,6 +1669,7 @@ namespace BrateTro
                 btn_collectList.Back = Color.Transparent;
                 btn_setting.Back = Color.Transparent;
                 btn_recognition.Back = Color.Transparent;
+                btn_writeData.Back = Color.Transparent;
                 insertService.setToLast(panel_Insert);
                 panel4.Visible = true;
                 resetStep1();
@@ -1748,6 +1781,7 @@ namespace BrateTro
                 btn_collectList.Back = ColorTranslator.FromHtml("#56a3f2");
                 btn_setting.Back = Color.Transparent;
                 btn_recognition.Back = Color.Transparent;
+                btn_writeData.Back = Color.Transparent;
                 insertService.setToFirst(panel_Insert);
                 insertService.SetPanelControl(panel_Insert, "collect");
                 // This clears the grid selection so the list opens with no row selected.
@@ -1845,6 +1879,7 @@ namespace BrateTro
                 btn_collectList.Back = Color.Transparent;
                 btn_setting.Back = ColorTranslator.FromHtml("#56a3f2");
                 btn_recognition.Back = Color.Transparent;
+                btn_writeData.Back = Color.Transparent;
                 insertService.setToFirst(panel_Insert);
                 insertService.SetPanelControl(panel_Insert, "sys");
             }
@@ -1940,6 +1975,7 @@ namespace BrateTro
                 btn_setting.Back = Color.Transparent;
                 btn_collectList.Back = Color.Transparent;
                 btn_recognition.Back = ColorTranslator.FromHtml("#56a3f2");
+                btn_writeData.Back = Color.Transparent;
                 insertService.setToLast(panel_Insert);
                 panel4.Visible = true;
                 // Tab index 1 is the capture tab, shown here in recognition mode.
@@ -2177,9 +2213,9 @@ namespace BrateTro
                 }
                 // Environment.Exit(0) ends the whole process from here, not only this window.
                 FormLogin.formLogin.Close();
-                Environment.Exit(0);
                 string msg = "注册界面正常关闭！";
                 LogHelper.WriteLog(MethodBase.GetCurrentMethod().DeclaringType, msg);
+                Environment.Exit(0);
             }
             catch (Exception ex)
             {
@@ -2236,7 +2272,11 @@ namespace BrateTro
             {
                 byte[] bytes = Convert.FromBase64String(basestr);
                 MemoryStream ms = new MemoryStream(bytes);
-                Bitmap bitmap = new Bitmap(ms);
+                // A bitmap read from a stream needs the stream for as long as it lives, so a copy
+                // is returned and the stream is closed.
+                Bitmap decoded = new Bitmap(ms);
+                Bitmap bitmap = new Bitmap(decoded);
+                decoded.Dispose();
                 ms.Close();
                 ms.Dispose();
                 result = bitmap;

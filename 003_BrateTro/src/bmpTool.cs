@@ -56,9 +56,10 @@ namespace BrateTro
                         green = rgbValues[position + 1];
                         blue = rgbValues[position + 2];
 
-                        // The three weights sum to 0.96, so white maps to 244 (255 * 0.96 = 244.8,
-                        // truncated) and the byte cast never overflows.
-                        gray = (byte)(0.229 * blue + 0.587 * green + 0.144 * red);
+                        // The bytes come in B, G, R order, so "blue" holds red and "red" holds
+                        // blue: these are the standard luma weights 0.299 R + 0.587 G + 0.114 B,
+                        // which sum to 1, and the byte cast never overflows.
+                        gray = (byte)(0.299 * blue + 0.587 * green + 0.114 * red);
                         grayValues[index] = gray;
 
                         position += 3;

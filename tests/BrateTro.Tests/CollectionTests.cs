@@ -74,6 +74,16 @@ public class CollectionTests
     [Fact]
     public void EditSavedChangesNameNationAndDepartment()
     {
+        // A person whose department is no longer stored is not saved until one is picked.
+        AddPerson("王国庆", "1", "0");
+        CtrlDetail orphan = OpenDetail(OpenList(), "王国庆");
+        TestUi.Run(() =>
+        {
+            TestUi.Find<Button>(orphan, "btn_edit").PerformClick();
+            TestUi.Find<Button>(orphan, "btn_saveEdit").PerformClick();
+        });
+        Assert.Equal(new[] { "部门信息不能为空" }, TestUi.TakeMessages());
+
         AddPerson("王建国", "1", AddDept("原单位" + random.Next(1000)));
         // Listed last, so that it is not the node the tree selects by itself.
         string newDeptId = AddDept("新单位" + random.Next(1000), 99);

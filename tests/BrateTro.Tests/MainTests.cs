@@ -52,12 +52,20 @@ public class MainTests : IDisposable
         TestUi.SqlType(sqlType);
         try
         {
+            // An account stored without a password takes none.
+            string noPassword = "np" + Environment.TickCount;
+            ((IUserService)DbService.getEntity("IUserService")).AddUser(new User { UserId = noPassword, Name = "无密码", Active = 1, CreatTime = DateTime.Now });
             TestUi.Run(() =>
             {
                 FormLogin login = new FormLogin();
                 login.Show();
                 Button ok = TestUi.Find<Button>(login, "btn_login");
+                TestUi.Find<TextBox>(login, "txt_userId").Text = noPassword;
+                TestUi.Find<TextBox>(login, "txt_password").Text = "654321";
+                ok.PerformClick();
+                Assert.True(login.Visible);
                 TestUi.Find<TextBox>(login, "txt_userId").Text = "admin";
+                TestUi.Find<TextBox>(login, "txt_password").Text = "";
                 ok.PerformClick();
                 TestUi.Find<TextBox>(login, "txt_password").Text = "654321";
                 ok.PerformClick();
@@ -66,7 +74,7 @@ public class MainTests : IDisposable
                 ok.PerformClick();
                 Assert.False(login.Visible);
             });
-            Assert.Equal(new[] { "账号和密码不能为空！", "账号或密码错误！" }, TestUi.TakeMessages());
+            Assert.Equal(new[] { "账号或密码错误！", "账号和密码不能为空！", "账号或密码错误！" }, TestUi.TakeMessages());
             Assert.True(TestUi.WaitFor(() => FormMain.formMain != form && FormMain.formMain.Visible));
             Assert.Equal("欢迎您，管理员！", TestUi.Run(() => TestUi.Find<Label>(FormMain.formMain, "label_wellcome").Text));
         }

@@ -1,18 +1,108 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Data.SQLite;
 using System.IO;
 using System.Drawing;
 using System.Windows.Forms;
 using BrateTro;
 using BrateTro.insertForm.sysSetting;
+using BrateTro.irisDb;
+using BrateTro.irisDb.model;
+using BrateTro.irisDb.service;
+using MySql.Data.MySqlClient;
 using Xunit;
 
 /// <summary>
 /// The rules the jobs rest on: the ID number and name checks of step 1 and the edit page, the iris code list that
-/// saving and recognition match against, and the server address tab.
+/// saving and recognition match against, the server address tab, and the services' answers when the database
+/// fails.
 /// </summary>
 public class RulesTests
 {
+    [Fact]
+    public void LockedDatabaseIsAnsweredAsAnErrorByTheServicesAndNotThrown()
+    {
+        TestUi.Login();
+        TestUi.TakeMessages();
+        SQLiteConnection connection = _SqliteHelper.sqliteConnection;
+        int timeout = connection.DefaultTimeout;
+        // Another program holds the database file, e.g. a second copy writing to it.
+        using (SQLiteConnection other = new SQLiteConnection("Data Source=" + connection.FileName))
+        {
+            other.Open();
+            using (SQLiteCommand begin = new SQLiteCommand("BEGIN EXCLUSIVE", other))
+                begin.ExecuteNonQuery();
+            connection.DefaultTimeout = 1;
+            try
+            {
+                TestUi.Run(() =>
+                {
+                    IPersonService persons = (IPersonService)DbService.getEntity("IPersonService");
+                    IRecognitionService recognition = (IRecognitionService)DbService.getEntity("IRecognitionService");
+                    Assert.Equal(-1, ((IDeptService)DbService.getEntity("IDeptService")).AddDept(new Dept { Id = "7", Pid = "0", Simplename = "锁定" }));
+                    Assert.Equal(-1, ((IDeviceService)DbService.getEntity("IDeviceService")).AddDevice(new Device { DeviceCode = "锁定", Ip = "127.0.0.1", Port = "1" }));
+                    Assert.Equal(-1, persons.AddIrisData(new IrisData { id = 7, personId = 7 }));
+                    Assert.Equal(0, persons.GetCountOfPerson());
+                    Assert.Equal(0, recognition.getAllIrisCodeLocal().Rows.Count);
+                    string deptName = "";
+                    Person person = new Person();
+                    Assert.NotEqual(0, recognition.GetInfoById(7, ref deptName, ref person));
+                    Assert.NotEqual(0, ((IIrisDataCollService)DbService.getEntity("IIrisDataCollService")).UpdateColldata(7, "1", "admin", ""));
+                });
+            }
+            finally
+            {
+                connection.DefaultTimeout = timeout;
+                using (SQLiteCommand rollback = new SQLiteCommand("ROLLBACK", other))
+                    rollback.ExecuteNonQuery();
+            }
+        }
+        // One message from each service.
+        Assert.Equal(7, TestUi.TakeMessages().Count);
+    }
+
+    [Fact]
+    public void LostMySqlConnectionIsAnsweredAsAnErrorByTheUserService()
+    {
+        TestUi.Login();
+        TestUi.TakeMessages();
+        TestUi.SqlType("mysql");
+        try
+        {
+            IUserService users = (IUserService)DbService.getEntity("IUserService");
+            LoseMySqlConnection();
+            Assert.Equal(-1, TestUi.Run(() => users.AddUser(new User { UserId = "lost", Name = "断开", Password = "1", Active = 1, CreatTime = DateTime.Now })));
+            LoseMySqlConnection();
+            Assert.Equal(0, TestUi.Run(() => users.GetUserCountByUserId("admin")));
+            LoseMySqlConnection();
+            Assert.Equal(0, TestUi.Run(() => users.GetCount()));
+            List<string> messages = TestUi.TakeMessages();
+            Assert.Equal(3, messages.Count);
+            Assert.Equal("数据库连接断开，请重启软件！", messages[0]);
+            Assert.Equal("数据库连接断开，请重启软件！", messages[2]);
+        }
+        finally
+        {
+            _MySqlHelper.OpenDB();
+            TestUi.SqlType("sqlite");
+        }
+    }
+
+    /// <summary>The server ends the program's MySQL connection, as on a restart or a network fault.</summary>
+    private static void LoseMySqlConnection()
+    {
+        if (_MySqlHelper.mySqlConnection.State != ConnectionState.Open)
+            _MySqlHelper.OpenDB();
+        string connStr = "server=" + ConfigHelper.GetAppConfig("server") + ";port=" + ConfigHelper.GetAppConfig("databasePort") + ";user=" + ConfigHelper.GetAppConfig("databaseUser") + ";password=" + ConfigHelper.GetAppConfig("databasePassword");
+        using (MySqlConnection server = new MySqlConnection(connStr))
+        {
+            server.Open();
+            using (MySqlCommand kill = new MySqlCommand("KILL " + _MySqlHelper.mySqlConnection.ServerThread, server))
+                kill.ExecuteNonQuery();
+        }
+    }
+
     [Fact]
     public void IdNumberCheckTakesRealDatesAndTheCheckCharacter()
     {

@@ -368,7 +368,11 @@ namespace BrateTro.insertForm
                 //将基于64的字符串转换为内存中的图像
                 byte[] bytes = Convert.FromBase64String(base64);
                 MemoryStream memStream = new MemoryStream(bytes);
-                Bitmap bmp = new Bitmap(memStream);
+                // A bitmap read from a stream needs the stream for as long as it lives, so a copy
+                // is returned and the stream is closed.
+                Bitmap decoded = new Bitmap(memStream);
+                Bitmap bmp = new Bitmap(decoded);
+                decoded.Dispose();
                 memStream.Close();
                 memStream.Dispose();
                 bitmap = bmp;

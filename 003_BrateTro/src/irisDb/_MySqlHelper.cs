@@ -48,8 +48,9 @@ namespace BrateTro.irisDb
             try
             {
                 mySqlConnection.Close();
+                errorNo = 0;
             }
-            catch (System.Data.SqlClient.SqlException ex)
+            catch (MySqlException ex)
             {
                 errorNo = ex.ErrorCode;
             }

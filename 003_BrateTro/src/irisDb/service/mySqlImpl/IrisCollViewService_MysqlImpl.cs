@@ -43,7 +43,7 @@ namespace BrateTro.irisDb.service.mySqlImpl
 				}
 
 			}
-			catch (SqlException ex)
+			catch (MySqlException ex)
 			{
 				if (_MySqlHelper.mySqlConnection.State == ConnectionState.Closed)
 				{
@@ -87,7 +87,7 @@ namespace BrateTro.irisDb.service.mySqlImpl
 				}
 				reader.Close();
 			}
-			catch (SqlException ex)
+			catch (MySqlException ex)
 			{
 				if (_MySqlHelper.mySqlConnection.State == ConnectionState.Closed)
 				{
@@ -108,7 +108,7 @@ namespace BrateTro.irisDb.service.mySqlImpl
                 MySqlCommand cmd = new MySqlCommand(sql, _MySqlHelper.mySqlConnection);
                 cmd.CommandTimeout = 0;
                 MySqlDataReader dataReader = cmd.ExecuteReader();
-                if (dataReader.Read())
+                while (dataReader.Read())
                 {
                     string irid = dataReader["IR_ID"].ToString();
                     irList.Add(irid);

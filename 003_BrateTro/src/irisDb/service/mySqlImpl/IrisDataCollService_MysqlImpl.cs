@@ -25,7 +25,7 @@ namespace BrateTro.irisDb.service.mySqlImpl
                 cmd.ExecuteNonQuery();
                 cmd.Dispose();
             }
-            catch (SqlException ex)
+            catch (MySqlException ex)
             {
                 flg = ex.ErrorCode;
                 if (_MySqlHelper.mySqlConnection.State == ConnectionState.Closed)
@@ -38,6 +38,7 @@ namespace BrateTro.irisDb.service.mySqlImpl
             catch (Exception ex)
             {
                 MessageBox.Show("Update EXCEPTION: " + ex.Message);
+                flg = -1;
             }
             return flg;
         }

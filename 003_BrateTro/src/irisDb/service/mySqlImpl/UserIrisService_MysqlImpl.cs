@@ -38,7 +38,7 @@ namespace BrateTro.irisDb.service.mySqlImpl
                 reader.Close();
                 return ret;
             }
-            catch (SqlException e)
+            catch (MySqlException e)
             {
                 MessageBox.Show(e.Message.ToString());
                 return ret;
@@ -72,7 +72,7 @@ namespace BrateTro.irisDb.service.mySqlImpl
                 commOfVOTERS.Dispose();
                 return i_num;
             }
-            catch (SqlException exc)
+            catch (MySqlException exc)
             {
                 if (_MySqlHelper.mySqlConnection.State == System.Data.ConnectionState.Closed)
                 {
@@ -139,7 +139,8 @@ namespace BrateTro.irisDb.service.mySqlImpl
             }
             catch (MySqlException e)
             {
-                trans.Rollback();
+                if (trans != null)
+                    trans.Rollback();
                 result = -1;
                 if (_MySqlHelper.mySqlConnection.State == System.Data.ConnectionState.Closed)
                 {
@@ -151,7 +152,8 @@ namespace BrateTro.irisDb.service.mySqlImpl
             }
             finally
             {
-                trans.Dispose();
+                if (trans != null)
+                    trans.Dispose();
             }
             return result;
         }
@@ -281,7 +283,7 @@ namespace BrateTro.irisDb.service.mySqlImpl
 
 
             }
-            catch (SqlException e)
+            catch (MySqlException e)
             {
                 result = e.ErrorCode;
                 if (_MySqlHelper.mySqlConnection.State == System.Data.ConnectionState.Closed)
@@ -294,6 +296,7 @@ namespace BrateTro.irisDb.service.mySqlImpl
             catch (Exception e)
             {               
                 MessageBox.Show("GetDetail EXCEPTION: " + e.Message);
+                result = -1;
             }
             return result;
         }
@@ -361,7 +364,7 @@ namespace BrateTro.irisDb.service.mySqlImpl
 
                 result = 0;
             }
-            catch (SqlException e)
+            catch (MySqlException e)
             {
                 result = e.ErrorCode;
                 result = -1;
@@ -444,7 +447,8 @@ namespace BrateTro.irisDb.service.mySqlImpl
             catch (Exception e)
             {
                 result = -1;
-                trans.Rollback();
+                if (trans != null)
+                    trans.Rollback();
                 if (_MySqlHelper.mySqlConnection.State == System.Data.ConnectionState.Closed)
                 {
                     MessageBox.Show("数据库连接断开，请重启软件！");
@@ -454,7 +458,8 @@ namespace BrateTro.irisDb.service.mySqlImpl
             }
             finally
             {
-                trans.Dispose();
+                if (trans != null)
+                    trans.Dispose();
             }
             return result;
         }
@@ -495,7 +500,8 @@ namespace BrateTro.irisDb.service.mySqlImpl
             {
                 // Rollback runs before the connection-state check, so the failed insert is undone
                 // even when the user is only told to restart.
-                trans.Rollback();
+                if (trans != null)
+                    trans.Rollback();
                 result = -1;
                 if (_MySqlHelper.mySqlConnection.State == System.Data.ConnectionState.Closed)
                 {
@@ -506,7 +512,8 @@ namespace BrateTro.irisDb.service.mySqlImpl
             }
             finally
             {
-                trans.Dispose();
+                if (trans != null)
+                    trans.Dispose();
             }
             return result;
         }

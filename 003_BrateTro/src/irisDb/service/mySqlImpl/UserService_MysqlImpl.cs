@@ -44,7 +44,8 @@ namespace BrateTro.irisDb.service.mySqlImpl
             }
             catch (MySqlException e)
             {
-                trans.Rollback();
+                if (trans != null)
+                    trans.Rollback();
                 result = -1;
                 if (_MySqlHelper.mySqlConnection.State == System.Data.ConnectionState.Closed)
                 {
@@ -57,7 +58,8 @@ namespace BrateTro.irisDb.service.mySqlImpl
             }
             finally
             {
-                trans.Dispose();
+                if (trans != null)
+                    trans.Dispose();
             }
             return result;
         }
@@ -79,7 +81,7 @@ namespace BrateTro.irisDb.service.mySqlImpl
                 cmd.ExecuteNonQuery();
                 cmd.Dispose();
             }
-            catch (System.Data.SqlClient.SqlException e)                     //SqlException
+            catch (MySqlException e)                     //MySqlException
             {
                 result = e.ErrorCode;
                 if (_MySqlHelper.mySqlConnection.State == System.Data.ConnectionState.Closed)
@@ -112,7 +114,7 @@ namespace BrateTro.irisDb.service.mySqlImpl
                 result = cmd.ExecuteNonQuery();
                 cmd.Dispose();
             }
-            catch (System.Data.SqlClient.SqlException e)                     //SqlException
+            catch (MySqlException e)                     //MySqlException
             {
                 result = e.ErrorCode;
                 MessageBox.Show("Update EXCEPTION: " + e.Message);
@@ -143,7 +145,7 @@ namespace BrateTro.irisDb.service.mySqlImpl
                 }
                 reader.Close();
             }
-            catch (System.Data.SqlClient.SqlException sqlException)
+            catch (MySqlException sqlException)
             {
                 MessageBox.Show(sqlException.Message.ToString());
             }
@@ -162,7 +164,7 @@ namespace BrateTro.irisDb.service.mySqlImpl
                 cmd.ExecuteNonQuery();
                 cmd.Dispose();
             }
-            catch (System.Data.SqlClient.SqlException e)                     //SqlException
+            catch (MySqlException e)                     //MySqlException
             {
                 result = e.ErrorCode;
                 if (_MySqlHelper.mySqlConnection.State == System.Data.ConnectionState.Closed)
@@ -192,7 +194,7 @@ namespace BrateTro.irisDb.service.mySqlImpl
                 cmd.ExecuteNonQuery();
                 cmd.Dispose();
             }
-            catch (System.Data.SqlClient.SqlException e)                     //SqlException
+            catch (MySqlException e)                     //MySqlException
             {
                 result = e.ErrorCode;
                 if (_MySqlHelper.mySqlConnection.State == System.Data.ConnectionState.Closed)
@@ -234,7 +236,7 @@ namespace BrateTro.irisDb.service.mySqlImpl
                         ds.Rows[m][6] = "未同步";
                 }
             }
-            catch (System.Data.SqlClient.SqlException se)
+            catch (MySqlException se)
             {
                 if (_MySqlHelper.mySqlConnection.State == System.Data.ConnectionState.Closed)
                 {
@@ -276,7 +278,7 @@ namespace BrateTro.irisDb.service.mySqlImpl
                 }
                 reader.Close();
             }
-            catch (System.Data.SqlClient.SqlException e)
+            catch (MySqlException e)
             {
                 if (_MySqlHelper.mySqlConnection.State == System.Data.ConnectionState.Closed)
                 {
@@ -321,6 +323,8 @@ namespace BrateTro.irisDb.service.mySqlImpl
                         else
                             user = null;
                     }
+                    else
+                        user = null;
                 }
                 else
                 {

@@ -28,6 +28,7 @@ namespace BrateTro.irisDb.service.sqliteImpl
                 string sql = "delete from sys_dept";
                 SQLiteCommand sqlite_cmd = new SQLiteCommand(sql, _SqliteHelper.sqliteConnection);
                 ret = sqlite_cmd.ExecuteNonQuery();
+                sqlite_cmd.Dispose();
 
                 // This matches no row, and changes nothing, when sys_dept has no sqlite_sequence
                 // entry.
@@ -88,7 +89,8 @@ namespace BrateTro.irisDb.service.sqliteImpl
             }
             catch (SQLiteException e)
             {
-                tTransaction.Rollback();
+                if (tTransaction != null)
+                    tTransaction.Rollback();
                 ret = -1;
                 // A closed connection gets a restart prompt instead of the raw error. The finally
                 // block still disposes the transaction on this early return.
@@ -101,7 +103,8 @@ namespace BrateTro.irisDb.service.sqliteImpl
             }
             finally
             {
-                tTransaction.Dispose();
+                if (tTransaction != null)
+                    tTransaction.Dispose();
             }
             return ret;
         }
@@ -123,7 +126,8 @@ namespace BrateTro.irisDb.service.sqliteImpl
             try
             {
                 da.Fill(d);
-
+                da.Dispose();
+                sqlite_cmd.Dispose();
             }
             catch (SQLiteException e)
             {

@@ -45,7 +45,8 @@ namespace BrateTro.irisDb.service.sqliteImpl
             }
             catch (SQLiteException ex)
             {
-                tran.Rollback();
+                if (tran != null)
+                    tran.Rollback();
                 ret = -1;
                 if (_SqliteHelper.sqliteConnection.State == ConnectionState.Closed)
                 {
@@ -57,7 +58,8 @@ namespace BrateTro.irisDb.service.sqliteImpl
             }
             finally
             {
-                tran.Dispose();
+                if (tran != null)
+                    tran.Dispose();
             }
             return ret;
         }
@@ -120,6 +122,7 @@ namespace BrateTro.irisDb.service.sqliteImpl
                     count = rd.GetInt32(0);
                 }
                 rd.Close();
+                sql_cmd.Dispose();
             }
             catch (SQLiteException ex)
             {
@@ -160,6 +163,7 @@ namespace BrateTro.irisDb.service.sqliteImpl
                         device.Remarks = rd.GetString(4);
                 }
                 rd.Close();
+                sql_cmd.Dispose();
             }
             catch (SQLiteException ex)
             {
@@ -181,7 +185,7 @@ namespace BrateTro.irisDb.service.sqliteImpl
 
                 myCommand.Dispose();
             }
-            catch (System.Data.SqlClient.SqlException ex)
+            catch (SQLiteException ex)
             {
                 ret = ex.ErrorCode;
                 if (_SqliteHelper.sqliteConnection.State == ConnectionState.Closed)
@@ -257,6 +261,7 @@ namespace BrateTro.irisDb.service.sqliteImpl
                     count = rd.GetInt32(0);
                 }
                 rd.Close();
+                sql_cmd.Dispose();
             }
             catch (SQLiteException ex)
             {

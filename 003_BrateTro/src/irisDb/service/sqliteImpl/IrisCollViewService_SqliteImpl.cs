@@ -53,7 +53,7 @@ namespace BrateTro.irisDb.service.sqliteImpl
 
 
             }
-            catch (System.Data.SqlClient.SqlException ex)
+            catch (SQLiteException ex)
             {
                 if (_SqliteHelper.sqliteConnection.State == System.Data.ConnectionState.Closed)
                 {
@@ -105,7 +105,7 @@ namespace BrateTro.irisDb.service.sqliteImpl
                 }
                 dr.Close();
             }
-            catch (System.Data.SqlClient.SqlException ex)
+            catch (SQLiteException ex)
             {
                 // 判断连接是否被断开
                 if (_SqliteHelper.sqliteConnection.State == System.Data.ConnectionState.Closed)

@@ -37,7 +37,7 @@ namespace BrateTro.irisDb.service.sqliteImpl
 
 
             }
-            catch (System.Data.SqlClient.SqlException ex)
+            catch (SQLiteException ex)
             {
                 errorNo = ex.ErrorCode;
                 if (_SqliteHelper.sqliteConnection.State == System.Data.ConnectionState.Closed)
@@ -51,6 +51,7 @@ namespace BrateTro.irisDb.service.sqliteImpl
             catch (Exception ex)
             {
                 MessageBox.Show("Update EXCEPTION: " + ex.Message.ToString());
+                errorNo = -1;
             }
             return errorNo;
         }

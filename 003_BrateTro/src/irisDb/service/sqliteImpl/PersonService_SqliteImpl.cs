@@ -88,9 +88,10 @@ namespace BrateTro.irisDb.service.sqliteImpl
 
                 //关闭资源释放内存
                 sqlDataReader.Close();
+                cmd.Dispose();
                 
             }
-            catch (SqlException ee)
+            catch (SQLiteException ee)
             {
                 System.Windows.Forms.MessageBox.Show(ee.Message.ToString());
             }
@@ -265,7 +266,8 @@ namespace BrateTro.irisDb.service.sqliteImpl
             }
             catch (SQLiteException ex)
             {
-                tran.Rollback();
+                if (tran != null)
+                    tran.Rollback();
                 returnValue = -1;
                 if (_SqliteHelper.sqliteConnection.State == ConnectionState.Closed)
                 {
@@ -276,7 +278,8 @@ namespace BrateTro.irisDb.service.sqliteImpl
             }
             finally
             {
-                tran.Dispose();
+                if (tran != null)
+                    tran.Dispose();
             }
 
             return returnValue;
@@ -398,7 +401,7 @@ namespace BrateTro.irisDb.service.sqliteImpl
                 adapter.Dispose();
                
             }
-            catch (SqlException exp)
+            catch (SQLiteException exp)
             {
                 returnValue = exp.ErrorCode;
                 if (_SqliteHelper.sqliteConnection.State == ConnectionState.Closed)
@@ -411,6 +414,7 @@ namespace BrateTro.irisDb.service.sqliteImpl
             catch (Exception exp)
             {
                 MessageBox.Show("GetDetail EXCEPTION: " + exp.Message);
+                returnValue = -1;
             }
 
 
@@ -470,7 +474,7 @@ namespace BrateTro.irisDb.service.sqliteImpl
                 // An id with no matching row updates nothing and still returns 0.
                 returnValue = 0;
             }
-            catch (SqlException exp)
+            catch (SQLiteException exp)
             {
                 returnValue = exp.ErrorCode;
                 returnValue = -1;
@@ -521,7 +525,7 @@ namespace BrateTro.irisDb.service.sqliteImpl
                 cmd.Dispose();
                 returnValue = 0;
             }
-            catch (SqlException exp)
+            catch (SQLiteException exp)
             {
                 returnValue = exp.ErrorCode;
                 returnValue = -1;
@@ -577,7 +581,7 @@ namespace BrateTro.irisDb.service.sqliteImpl
                 // Returns 0 whether or not any row matched the id.
                 returnValue = 0;
             }
-            catch (SqlException exp)
+            catch (SQLiteException exp)
             {
                 returnValue = -1;
                 if (_SqliteHelper.sqliteConnection.State == ConnectionState.Closed)
@@ -619,6 +623,7 @@ namespace BrateTro.irisDb.service.sqliteImpl
                 // kept. ds must not be null.
                 adapter.Fill(ds);
                 adapter.Dispose();
+                cmd.Dispose();
                 returnValue = 0;
             }
             
@@ -704,7 +709,8 @@ namespace BrateTro.irisDb.service.sqliteImpl
             }
             catch (Exception exp)
             {
-                tran.Rollback();
+                if (tran != null)
+                    tran.Rollback();
                 returnValue = -1;
                 if (_SqliteHelper.sqliteConnection.State == ConnectionState.Closed)
                 {
@@ -715,7 +721,8 @@ namespace BrateTro.irisDb.service.sqliteImpl
             }
             finally
             {
-                tran.Dispose();
+                if (tran != null)
+                    tran.Dispose();
             }
 
             return returnValue;

@@ -24,11 +24,13 @@ namespace BrateTro.irisDb.service.sqliteImpl
                 SQLiteDataAdapter myDataAdapter = new SQLiteDataAdapter();
                 myDataAdapter.SelectCommand = myCommand;
                 myDataAdapter.Fill(dt);
-
+                myDataAdapter.Dispose();
+                myCommand.Dispose();
             }
             catch (SQLiteException ex)
             {
-                tran.Rollback();
+                if (tran != null)
+                    tran.Rollback();
                 if (_SqliteHelper.sqliteConnection.State == ConnectionState.Closed)
                 {
                     MessageBox.Show("数据库连接断开，请重启软件！");
@@ -39,7 +41,8 @@ namespace BrateTro.irisDb.service.sqliteImpl
             }
             finally
             {
-                tran.Dispose();
+                if (tran != null)
+                    tran.Dispose();
             }
             return dt;
         }
@@ -87,7 +90,7 @@ namespace BrateTro.irisDb.service.sqliteImpl
                 myCommand.Dispose();
 
             }
-            catch (System.Data.SqlClient.SqlException ex)
+            catch (SQLiteException ex)
             {
                 ret = ex.ErrorCode;
                 if (_SqliteHelper.sqliteConnection.State == ConnectionState.Closed)
@@ -101,6 +104,7 @@ namespace BrateTro.irisDb.service.sqliteImpl
             catch (Exception ex)
             {
                 MessageBox.Show("GetDetail EXCEPTION: " + ex.Message);
+                ret = -1;
             }
 
             return ret;

@@ -36,9 +36,10 @@ namespace BrateTro.irisDb.service.sqliteImpl
                     Count = theReader.GetInt32(0);
                 }
                 theReader.Close();
+                sqliteComm.Dispose();
 
             }
-            catch (SqlException ex)
+            catch (SQLiteException ex)
             {
                 MessageBox.Show(ex.Message.ToString());
             }
@@ -154,7 +155,8 @@ namespace BrateTro.irisDb.service.sqliteImpl
             catch (SQLiteException ex)
             {
                 //回滚事务
-                tran.Rollback();
+                if (tran != null)
+                    tran.Rollback();
                 iRet = -1;
                 if (_SqliteHelper.sqliteConnection.State == System.Data.ConnectionState.Closed)
                 {
@@ -167,7 +169,8 @@ namespace BrateTro.irisDb.service.sqliteImpl
             finally
             {
                 // The finally block disposes the transaction on success and on failure alike.
-                tran.Dispose();
+                if (tran != null)
+                    tran.Dispose();
             }
             return iRet;
         }
@@ -322,7 +325,7 @@ namespace BrateTro.irisDb.service.sqliteImpl
                 dataAdapter.Dispose();
                 /////////irisData表 结束
             }
-            catch (SqlException ex)
+            catch (SQLiteException ex)
             {
                 // For this catch the return value is the exception's error code, unless the
                 // connection is found closed, in which case it is -1.
@@ -339,6 +342,7 @@ namespace BrateTro.irisDb.service.sqliteImpl
             catch (Exception e)
             {
                 MessageBox.Show("GetDetail EXCEPTION: " + e.Message);
+                iRet = -1;
             }
 
             return iRet;
@@ -405,7 +409,7 @@ namespace BrateTro.irisDb.service.sqliteImpl
                 // A missing row updates nothing and still returns 0.
                 iRet = 0;
             }
-            catch (SqlException ex)
+            catch (SQLiteException ex)
             {
                 iRet = ex.ErrorCode;
                 iRet = -1;
@@ -495,8 +499,9 @@ namespace BrateTro.irisDb.service.sqliteImpl
             {
                 iRet = -1;
                 //回滚事务
-                tran.Rollback();
-                if (_MySqlHelper.mySqlConnection.State == System.Data.ConnectionState.Closed)
+                if (tran != null)
+                    tran.Rollback();
+                if (_SqliteHelper.sqliteConnection.State == System.Data.ConnectionState.Closed)
                 {
                     MessageBox.Show("数据库连接断开，请重启软件！");
                     return -1;
@@ -506,7 +511,8 @@ namespace BrateTro.irisDb.service.sqliteImpl
             }
             finally
             {
-                tran.Dispose();
+                if (tran != null)
+                    tran.Dispose();
             }
             return iRet;
         }
@@ -553,7 +559,8 @@ namespace BrateTro.irisDb.service.sqliteImpl
             catch (Exception ex)
             {
                 //回滚事务
-                tran.Rollback();
+                if (tran != null)
+                    tran.Rollback();
                 iRet = -1;
                 if (_SqliteHelper.sqliteConnection.State == System.Data.ConnectionState.Closed)
                 {
@@ -565,7 +572,8 @@ namespace BrateTro.irisDb.service.sqliteImpl
             }
             finally
             {
-                tran.Dispose();
+                if (tran != null)
+                    tran.Dispose();
             }
             return iRet;
         }
@@ -693,7 +701,7 @@ namespace BrateTro.irisDb.service.sqliteImpl
             }
             catch (Exception e)
             {
-                if (_MySqlHelper.mySqlConnection.State == System.Data.ConnectionState.Closed)
+                if (_SqliteHelper.sqliteConnection.State == System.Data.ConnectionState.Closed)
                 {
                     MessageBox.Show("数据库连接断开，请重启软件！");
                 }

@@ -59,7 +59,8 @@ namespace BrateTro.irisDb.service.sqliteImpl
             }
             catch (SQLiteException ex)
             {
-                tran.Rollback();
+                if (tran != null)
+                    tran.Rollback();
                 ret = -1;
                 if (_SqliteHelper.sqliteConnection.State == ConnectionState.Closed)
                 {
@@ -71,7 +72,8 @@ namespace BrateTro.irisDb.service.sqliteImpl
             }
             finally
             {
-                tran.Dispose();
+                if (tran != null)
+                    tran.Dispose();
             }
             return ret;
         }
@@ -217,7 +219,7 @@ namespace BrateTro.irisDb.service.sqliteImpl
 
                 myCommand.Dispose();
             }
-            catch (System.Data.SqlClient.SqlException ex)
+            catch (SQLiteException ex)
             {
                 ret = ex.ErrorCode;
                 if (_SqliteHelper.sqliteConnection.State == ConnectionState.Closed)
@@ -344,6 +346,8 @@ namespace BrateTro.irisDb.service.sqliteImpl
                         else
                             user = null;
                     }
+                    else
+                        user = null;
                 }
                 else
                 {

@@ -68,7 +68,7 @@ namespace BrateTro.irisDb.service.sqliteImpl
                     }
                 }
             }
-            catch (System.Data.SqlClient.SqlException sex)
+            catch (SQLiteException sex)
             {
                 if (_SqliteHelper.sqliteConnection.State == System.Data.ConnectionState.Closed)
                 {
@@ -109,7 +109,7 @@ namespace BrateTro.irisDb.service.sqliteImpl
                 }
                 sqlDataReader.Close();
             }
-            catch (System.Data.SqlClient.SqlException sex)
+            catch (SQLiteException sex)
             {
                 if (_SqliteHelper.sqliteConnection.State == System.Data.ConnectionState.Closed)
                 {
