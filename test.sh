@@ -15,6 +15,6 @@ trap 'kill "$mariadb_pid"; wait "$mariadb_pid" || true; rm -rf "$data" "$data.lo
 for i in $(seq 1 60); do [ -S "$data/mysqld.sock" ] && break; sleep 0.5; done
 mariadb --socket="$data/mysqld.sock" -uroot -e "CREATE DATABASE bratetro CHARACTER SET utf8mb4;
   CREATE USER 'bratetro'@'127.0.0.1' IDENTIFIED BY 'bratetro'; GRANT ALL ON bratetro.* TO 'bratetro'@'127.0.0.1';"
-mariadb --socket="$data/mysqld.sock" -uroot bratetro < 003_BrateTro/src/irisDb/sql/mysql.sql
+mariadb --socket="$data/mysqld.sock" -uroot bratetro < irisDb/sql/mysql.sql
 
 xvfb-run -a -s "-screen 0 1280x1024x24" mono --debug tests/BrateTro.Tests/bin/Debug/net48/BrateTro.Tests.exe "$@"
