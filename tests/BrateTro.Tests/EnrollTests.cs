@@ -8,7 +8,7 @@ using BrateTro.irisDb;
 using Xunit;
 
 /// <summary>
-/// FormEnroll (job 15) as a caller opens it, with its device reading the eye images from a folder
+/// FormEnroll as a caller opens it, with its device reading the eye images from a folder
 /// of this test (BRATETRO_EYES).
 /// </summary>
 public class EnrollTests : IDisposable
