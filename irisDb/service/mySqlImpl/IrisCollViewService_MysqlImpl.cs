@@ -110,8 +110,7 @@ namespace BrateTro.irisDb.service.mySqlImpl
                 MySqlDataReader dataReader = cmd.ExecuteReader();
                 while (dataReader.Read())
                 {
-                    string irid = dataReader["IR_ID"].ToString();
-                    irList.Add(irid);
+                    irList.Add(dataReader["IR_ID"].ToString());
                 }
                 dataReader.Close();
                 cmd.Dispose();

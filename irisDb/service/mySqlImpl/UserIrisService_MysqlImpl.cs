@@ -28,8 +28,8 @@ namespace BrateTro.irisDb.service.mySqlImpl
             {
                 MySqlDataReader reader = null;
                 string sSql = "SELECT COUNT(*) FROM sys_person where DELFLAG=0" ;
-                MySqlCommand commOfROM_RAW_DATA = new MySqlCommand(sSql, _MySqlHelper.mySqlConnection);
-                reader = commOfROM_RAW_DATA.ExecuteReader(CommandBehavior.Default);
+                MySqlCommand comm = new MySqlCommand(sSql, _MySqlHelper.mySqlConnection);
+                reader = comm.ExecuteReader(CommandBehavior.Default);
 
                 if (reader.Read())
                 {
@@ -52,25 +52,25 @@ namespace BrateTro.irisDb.service.mySqlImpl
         public int IsIDCardNoPresent(String sIDCardNo)
         {
             #region   表达式
-            int i_num = 0;
+            int count = 0;
             try
             {
                 string sSql = "SELECT COUNT(*) FROM sys_person WHERE ID_CARD_NO=@IDCardNo and DELFLAG=0";
-                MySqlCommand commOfVOTERS = new MySqlCommand(sSql, _MySqlHelper.mySqlConnection);
+                MySqlCommand comm = new MySqlCommand(sSql, _MySqlHelper.mySqlConnection);
                 // The number is trimmed before comparing, so stored values are expected without
                 // surrounding spaces. A null argument throws here, before the try's catch can
                 // match it.
-                commOfVOTERS.Parameters.Add("@IDCardNo", MySqlDbType.VarChar, 100).Value = sIDCardNo.Trim();
+                comm.Parameters.Add("@IDCardNo", MySqlDbType.VarChar, 100).Value = sIDCardNo.Trim();
 
-                MySqlDataReader readerOfVOTERS = commOfVOTERS.ExecuteReader(CommandBehavior.Default);
-                if (readerOfVOTERS.Read())
+                MySqlDataReader reader = comm.ExecuteReader(CommandBehavior.Default);
+                if (reader.Read())
                 {
-                    if (readerOfVOTERS.IsDBNull(0) == false)
-                        i_num = readerOfVOTERS.GetInt16(0);
+                    if (reader.IsDBNull(0) == false)
+                        count = reader.GetInt16(0);
                 }
-                readerOfVOTERS.Close();
-                commOfVOTERS.Dispose();
-                return i_num;
+                reader.Close();
+                comm.Dispose();
+                return count;
             }
             catch (MySqlException exc)
             {
@@ -79,7 +79,7 @@ namespace BrateTro.irisDb.service.mySqlImpl
                     MessageBox.Show("数据库连接断开，请重启软件！");
                 }
                 MessageBox.Show("IsIDCardNoPresentException:" + exc.Message);
-                return i_num;
+                return count;
             }
             #endregion
         }

@@ -130,7 +130,7 @@ namespace BrateTro.irisDb.service.mySqlImpl
         public int GetUserCountByUserId(string user_id)
         {
 
-            int Stuntum = 0;
+            int count = 0;
             try
             {
                 MySqlDataReader reader = null;
@@ -141,7 +141,7 @@ namespace BrateTro.irisDb.service.mySqlImpl
                 reader = cmd.ExecuteReader();
                 if (reader.Read())
                 {
-                    Stuntum = reader.GetInt32(0);
+                    count = reader.GetInt32(0);
                 }
                 reader.Close();
             }
@@ -150,7 +150,7 @@ namespace BrateTro.irisDb.service.mySqlImpl
                 MessageBox.Show(sqlException.Message.ToString());
             }
 
-            return Stuntum;
+            return count;
         }
 
         public int reSetPassword(long id)
@@ -263,7 +263,7 @@ namespace BrateTro.irisDb.service.mySqlImpl
 
         public int GetCount()
         {
-            int Stuntum = 0;
+            int count = 0;
 
             try
             {
@@ -274,7 +274,7 @@ namespace BrateTro.irisDb.service.mySqlImpl
                 reader = cmd.ExecuteReader();
                 if (reader.Read())
                 {
-                    Stuntum = reader.GetInt32(0);
+                    count = reader.GetInt32(0);
                 }
                 reader.Close();
             }
@@ -283,13 +283,13 @@ namespace BrateTro.irisDb.service.mySqlImpl
                 if (_MySqlHelper.mySqlConnection.State == System.Data.ConnectionState.Closed)
                 {
                     MessageBox.Show("数据库连接断开，请重启软件！");
-                    return Stuntum;
+                    return count;
                 }else{
                     MessageBox.Show(e.Message.ToString());
                 }
                 
             }
-            return Stuntum;
+            return count;
         }
 
         public User login(User user)
@@ -309,7 +309,7 @@ namespace BrateTro.irisDb.service.mySqlImpl
                         {
                             if (!reader.IsDBNull(0))
                             {
-                                user.Id = (long)reader.GetInt64(0);
+                                user.Id = reader.GetInt64(0);
                             }
                             if (!reader.IsDBNull(2))
                             {

@@ -124,23 +124,22 @@ namespace BrateTro.irisDb.service.sqliteImpl
         /// <returns></returns>
         public List<string> GetIrIdList()
         {
-            List<string> lilist = new List<string>();
+            List<string> irIdList = new List<string>();
             try
             {
                 string str = "SELECT IR_ID FROM iris_coll_view WHERE FLG_UPLOAD = 0 or FLG_UPLOAD = 2";
 
-                SQLiteCommand oleDbCommand = new SQLiteCommand(str, _SqliteHelper.sqliteConnection);
-                oleDbCommand.CommandTimeout = 0;
-                SQLiteDataReader dr = oleDbCommand.ExecuteReader(System.Data.CommandBehavior.Default);
+                SQLiteCommand cmd = new SQLiteCommand(str, _SqliteHelper.sqliteConnection);
+                cmd.CommandTimeout = 0;
+                SQLiteDataReader dr = cmd.ExecuteReader(System.Data.CommandBehavior.Default);
                 while (dr.Read())
                 {
-                    string s = dr["IR_ID"].ToString();
-                    lilist.Add(s);
+                    irIdList.Add(dr["IR_ID"].ToString());
                 }
                 dr.Close();
-                oleDbCommand.Dispose();
+                cmd.Dispose();
 
-                return lilist;
+                return irIdList;
             }
             catch (System.Data.SQLite.SQLiteException ex)
             {
@@ -148,11 +147,11 @@ namespace BrateTro.irisDb.service.sqliteImpl
                 if (_SqliteHelper.sqliteConnection.State == System.Data.ConnectionState.Closed)
                 {
                     MessageBox.Show("数据库连接断开，请重启软件！");
-                    return lilist;
+                    return irIdList;
                 }
                 MessageBox.Show("GetIrIdList Exception:" + ex.Message);
             }
-            return lilist;
+            return irIdList;
         }
 
         /// <summary>

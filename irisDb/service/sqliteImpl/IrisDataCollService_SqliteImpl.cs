@@ -23,9 +23,9 @@ namespace BrateTro.irisDb.service.sqliteImpl
             try
             {
                 DateTime dateNow = DateTime.Now;
-                string selectSql = "UPDATE iris_data_coll set FLG_UPLOAD=@v1,UPLOAD_USER=@v2,UPLOAD_TIME=@v3, RES_UPLOAD=@v4 WHERE ir_id=@v5";
+                string sql = "UPDATE iris_data_coll set FLG_UPLOAD=@v1,UPLOAD_USER=@v2,UPLOAD_TIME=@v3, RES_UPLOAD=@v4 WHERE ir_id=@v5";
 
-                SQLiteCommand cmd = new SQLiteCommand(selectSql, _SqliteHelper.sqliteConnection);
+                SQLiteCommand cmd = new SQLiteCommand(sql, _SqliteHelper.sqliteConnection);
                 cmd.CommandTimeout = 0;
                 cmd.Parameters.AddWithValue("@v1", uploadCode);
                 cmd.Parameters.AddWithValue("@v2", upLoadUser);

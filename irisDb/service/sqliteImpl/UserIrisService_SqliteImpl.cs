@@ -70,7 +70,7 @@ namespace BrateTro.irisDb.service.sqliteImpl
                 {
                     // This returns the count of live rows with that number, so 0 means absent and
                     // any other value means present. The count is read as a 16-bit value.
-                    if (!dr.IsDBNull(0)) iCount = (Int16)dr.GetInt16(0);
+                    if (!dr.IsDBNull(0)) iCount = dr.GetInt16(0);
                 }
 
                 dr.Close();      //关闭数据读取器

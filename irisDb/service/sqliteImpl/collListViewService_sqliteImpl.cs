@@ -68,14 +68,14 @@ namespace BrateTro.irisDb.service.sqliteImpl
                     }
                 }
             }
-            catch (SQLiteException sex)
+            catch (SQLiteException ex)
             {
                 if (_SqliteHelper.sqliteConnection.State == System.Data.ConnectionState.Closed)
                 {
                     System.Windows.Forms.MessageBox.Show("数据库连接断开，请重启软件！");
                     return dataset;
                 }
-                System.Windows.Forms.MessageBox.Show("GetCollListEXCEPTION: " + sex.Message);
+                System.Windows.Forms.MessageBox.Show("GetCollListEXCEPTION: " + ex.Message);
             }
             catch (Exception ex)
             {
@@ -109,14 +109,14 @@ namespace BrateTro.irisDb.service.sqliteImpl
                 }
                 sqlDataReader.Close();
             }
-            catch (SQLiteException sex)
+            catch (SQLiteException ex)
             {
                 if (_SqliteHelper.sqliteConnection.State == System.Data.ConnectionState.Closed)
                 {
                     System.Windows.Forms.MessageBox.Show("数据库连接断开，请重启软件！");
                     return count;
                 }
-                System.Windows.Forms.MessageBox.Show(sex.Message.ToString());
+                System.Windows.Forms.MessageBox.Show(ex.Message.ToString());
             }
             return count;
         }
@@ -135,8 +135,7 @@ namespace BrateTro.irisDb.service.sqliteImpl
                 SQLiteDataReader sqlDataReader = command.ExecuteReader(CommandBehavior.Default);
                 while (sqlDataReader.Read())
                 {
-                    String ir = sqlDataReader["ID"].ToString();
-                    retList.Add(ir);
+                    retList.Add(sqlDataReader["ID"].ToString());
                 }
                 sqlDataReader.Close();
                 command.Dispose();
