@@ -19,7 +19,7 @@ namespace BrateTro
         /// <summary>
         /// The eye being enrolled, "Left", "Right" or "Both"; btnSaveCode_Click stores that eye.
         /// </summary>
-        private string iEyeMode;
+        private string eyeMode;
         private string _UserID;
         /// <summary>
         /// Enrollment images are written under the program's own folder.
@@ -27,7 +27,7 @@ namespace BrateTro
         private string m_EnrollImagePath = Application.StartupPath;
         private object leftIrisCode1, leftIrisCode2, rightIrisCode1, rightIrisCode2;
         private IAiCamIrisLib.iCamIrisClass m_iCamIrisClass = new IAiCamIrisLib.iCamIrisClass();
-        private int m_UserCountCount;
+        private int m_UserCount;
         /// <summary>
         /// Row position in the match list to user Id, filled by CreateList.
         /// </summary>
@@ -58,7 +58,7 @@ namespace BrateTro
         private void btnRegLeftIris_Click(object sender, EventArgs e)
         {            
             try{
-                iEyeMode = "Left";
+                eyeMode = "Left";
                 // The form is locked before anything can fail, so every failure path below calls
                 // OnIrisCpatureFailure to unlock it again.
                 SetCtrStateWorking();
@@ -94,7 +94,7 @@ namespace BrateTro
         private void btnRegRightIris_Click(object sender, EventArgs e)
         {            
             try{
-                iEyeMode = "Right";
+                eyeMode = "Right";
                 SetCtrStateWorking();
                 DataGridViewCell cell = dataGridView1.SelectedRows[0].Cells[0];                _UserID = localEndPointSN + "-" + Convert.ToString(cell.Value);
                                 int retVal = 0;
@@ -121,7 +121,7 @@ namespace BrateTro
         private void btnRegIris_Click(object sender, EventArgs e)
         {
             try{
-                iEyeMode = "Both";
+                eyeMode = "Both";
                 SetCtrStateWorking();
                 DataGridViewCell cell = dataGridView1.SelectedRows[0].Cells[0];                _UserID = localEndPointSN + "-" + Convert.ToString(cell.Value);
                                 int retVal = 0;
@@ -267,8 +267,8 @@ namespace BrateTro
             string sLiftEye1ImagePath = null; string sLiftEye2ImagePath = null; string sRightEye1ImagePath = null; string sRightEye2ImagePath = null;
             try
             {
-                // iEyeMode picks which eye's data is written. "Both" runs both blocks, left first.
-                if (iEyeMode == "Both" || iEyeMode == "Left")
+                // eyeMode picks which eye's data is written. "Both" runs both blocks, left first.
+                if (eyeMode == "Both" || eyeMode == "Left")
                 {
                     // Only the file name, e.g. "42-lefteye1SY.bmp", is passed to the database; the
                     // directory is added only for the disk write.
@@ -286,7 +286,7 @@ namespace BrateTro
                     // codes built by m_iCamIrisClass. Both kinds are stored.
                     UserIrisDB.AddLeftIrisCodeSY(ID, bytesleft);
                     UserIrisDB.AddLeftIrisCode(ID, (byte[])leftIrisCode1, (byte[])leftIrisCode2);                }
-                if (iEyeMode == "Both" || iEyeMode == "Right")
+                if (eyeMode == "Both" || eyeMode == "Right")
                 {
                     sRightEye1ImagePath = ID + "-righteye1SY.bmp";
                     picRight.Image.Save(irisBasePath + sRightEye1ImagePath, ImageFormat.Bmp);
@@ -475,7 +475,7 @@ namespace BrateTro
 
                     // Both codes must succeed. Otherwise the picture boxes stay empty and Save
                     // stays disabled, so a failed capture cannot be saved.
-                    if (iRetL == 0 && iRetL1 == 0)
+                    if (iRetL == Constants.IAIRIS_ERROR_NONE && iRetL1 == Constants.IAIRIS_ERROR_NONE)
                     {
                         // The capture is drawn at its own size onto a fixed 640x480 canvas. A
                         // larger image is cut off at the right and bottom, and a smaller one
@@ -562,7 +562,7 @@ namespace BrateTro
 
                     // Both right-eye codes must succeed before anything is shown or Save is
                     // enabled.
-                    if (iRetR == 0 && iRetR1 == 0)
+                    if (iRetR == Constants.IAIRIS_ERROR_NONE && iRetR1 == Constants.IAIRIS_ERROR_NONE)
                     {
                         System.Drawing.Bitmap bmpRight = new System.Drawing.Bitmap(640, 480);
                         System.Drawing.Graphics _graphics = System.Drawing.Graphics.FromImage(bmpRight);
@@ -651,7 +651,7 @@ namespace BrateTro
                     iRetR1 = m_iCamIrisClass.CreateLongIrisCode(imgDataSY3, out rightIrisCode2);
 
                     // One failed code discards all four, so the user must recapture both eyes.
-                    if (iRetL == 0 && iRetL1 == 0 && iRetR == 0 && iRetR1 == 0)
+                    if (iRetL == Constants.IAIRIS_ERROR_NONE && iRetL1 == Constants.IAIRIS_ERROR_NONE && iRetR == Constants.IAIRIS_ERROR_NONE && iRetR1 == Constants.IAIRIS_ERROR_NONE)
                     {
                         System.Drawing.Bitmap bmpLeft = new System.Drawing.Bitmap(640, 480);
                         System.Drawing.Graphics _graphics = System.Drawing.Graphics.FromImage(bmpLeft);
@@ -858,8 +858,7 @@ namespace BrateTro
             System.Drawing.Bitmap bmpReturn = null; 
             try
             {
-                string str = basestr;
-                byte[] bp = Convert.FromBase64String(str);
+                byte[] bp = Convert.FromBase64String(basestr);
                 System.IO.MemoryStream ms = new System.IO.MemoryStream(bp);
                 // A bitmap read from a stream needs the stream for as long as it lives, so a copy
                 // is returned and the stream is closed.
@@ -885,13 +884,13 @@ namespace BrateTro
             try
             {
                 byte[] listData = null;
-                m_UserCountCount = ds.Tables[0].Rows.Count;
+                m_UserCount = ds.Tables[0].Rows.Count;
                 // The row position i is the key, so m_htblUsers maps slot order back to user Id,
                 // and duplicate Ids cannot collide.
                 m_htblUsers = new Hashtable();
                 // A user with no code for an eye leaves that 1024-byte slot unfilled, so later
                 // users keep their offsets.
-                listData = new byte[2048 * m_UserCountCount]; ;
+                listData = new byte[2048 * m_UserCount];
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                 {
                     object objLCode = ds.Tables[0].Rows[i]["LIrisCodeDataSY"];

@@ -239,7 +239,7 @@ namespace BrateTro
         private void FormMain_Load(object sender, EventArgs e)
         {
             // The closing handler is attached here and not in InitializeComponent.
-            FormClosing += new FormClosingEventHandler(Form1_FormClosing);
+            FormClosing += new FormClosingEventHandler(FormMain_FormClosing);
             label_wellcome.Text = "欢迎您，" + FormLogin.user.Name + "！";
             btn_collectInfo.Back = ColorTranslator.FromHtml("#56a3f2");
             tabControl_Main.Location = new Point(24, 28);
@@ -415,7 +415,7 @@ namespace BrateTro
                             stream.Write(photoMsg, 0, (int)photoMsgLen);
                             stream.Close();
                             // GetBmp is expected to write basePath + ".bmp", which is read below.
-                            // Form1_FormClosing deletes every .bmp file in the startup folder,
+                            // FormMain_FormClosing deletes every .bmp file in the startup folder,
                             // these included.
                             GetBmp(wltPath, 2);
                             string bmpPath = basePath + ".bmp";
@@ -547,9 +547,9 @@ namespace BrateTro
                 // department check above keeps an empty id from reaching this conversion.
                 person.deptId = Convert.ToInt64(deptId);
                 if (radio_male.Checked)
-                    person.sex = 1.ToString();
+                    person.sex = ((int)sex.男).ToString();
                 else if (radio_female.Checked)
-                    person.sex = 2.ToString();
+                    person.sex = ((int)sex.女).ToString();
                 if (txt_IDCardNo.Text.Trim() != "")
                     person.idCardNo = txt_IDCardNo.Text.Trim();
                 if (comboBox_nation.SelectedIndex > -1)
@@ -2194,7 +2194,7 @@ namespace BrateTro
             Close();
         }
 
-        private void Form1_FormClosing(object sender, FormClosingEventArgs ev)
+        private void FormMain_FormClosing(object sender, FormClosingEventArgs ev)
         {
             try
             {

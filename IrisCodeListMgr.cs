@@ -32,10 +32,10 @@ namespace BrateTro
         public void CreateList(DataTable ds)
         {
 
-            object amRecord;
-            object pmRecord;
-            object amRecord_2;
-            object pmRecord_2;
+            object leftRecord;
+            object rightRecord;
+            object leftRecord_2;
+            object rightRecord_2;
 
 
             try
@@ -52,11 +52,11 @@ namespace BrateTro
 
                 for (int iIndex = 0; iIndex < ds.Rows.Count; iIndex++)
                 {
-                    amRecord = ds.Rows[iIndex]["IRIS_L1"];
-                    pmRecord = ds.Rows[iIndex]["IRIS_R1"];
+                    leftRecord = ds.Rows[iIndex]["IRIS_L1"];
+                    rightRecord = ds.Rows[iIndex]["IRIS_R1"];
 
-                    amRecord_2 = ds.Rows[iIndex]["IRIS_L2"];
-                    pmRecord_2 = ds.Rows[iIndex]["IRIS_R2"];
+                    leftRecord_2 = ds.Rows[iIndex]["IRIS_L2"];
+                    rightRecord_2 = ds.Rows[iIndex]["IRIS_R2"];
 
                     string strUserIDNumber = ds.Rows[iIndex]["PERSON_ID"].ToString();
 
@@ -64,11 +64,11 @@ namespace BrateTro
 
                     // Exactly 1024 bytes are copied. A shorter blob throws, the catch below ends
                     // loading, and later rows keep zeroed slots; DBNull columns also leave zeros.
-                    if (System.DBNull.Value != amRecord) Array.Copy((byte[])amRecord, 0, m_byLeft, (iIndex * 2 * 1024), 1024);
-                    if (System.DBNull.Value != amRecord_2) Array.Copy((byte[])amRecord_2, 0, m_byLeft, ((iIndex * 2 + 1) * 1024), 1024);
+                    if (System.DBNull.Value != leftRecord) Array.Copy((byte[])leftRecord, 0, m_byLeft, (iIndex * 2 * 1024), 1024);
+                    if (System.DBNull.Value != leftRecord_2) Array.Copy((byte[])leftRecord_2, 0, m_byLeft, ((iIndex * 2 + 1) * 1024), 1024);
 
-                    if (System.DBNull.Value != pmRecord) Array.Copy((byte[])pmRecord, 0, m_byRight, (iIndex * 2 * 1024), 1024);
-                    if (System.DBNull.Value != pmRecord_2) Array.Copy((byte[])pmRecord_2, 0, m_byRight, ((iIndex * 2 + 1) * 1024), 1024);
+                    if (System.DBNull.Value != rightRecord) Array.Copy((byte[])rightRecord, 0, m_byRight, (iIndex * 2 * 1024), 1024);
+                    if (System.DBNull.Value != rightRecord_2) Array.Copy((byte[])rightRecord_2, 0, m_byRight, ((iIndex * 2 + 1) * 1024), 1024);
                 }
             }
             catch(Exception ex)

@@ -52,14 +52,13 @@ namespace BrateTro
                     for (var column = 0; column < width; ++column)
                     {
                         //BGR is typical color sequence for Windows bitmap.
-                        red = rgbValues[position];
+                        blue = rgbValues[position];
                         green = rgbValues[position + 1];
-                        blue = rgbValues[position + 2];
+                        red = rgbValues[position + 2];
 
-                        // The bytes come in B, G, R order, so "blue" holds red and "red" holds
-                        // blue: these are the standard luma weights 0.299 R + 0.587 G + 0.114 B,
-                        // which sum to 1, and the byte cast never overflows.
-                        gray = (byte)(0.299 * blue + 0.587 * green + 0.114 * red);
+                        // The standard luma weights 0.299 R + 0.587 G + 0.114 B sum to 1, so the
+                        // byte cast never overflows.
+                        gray = (byte)(0.299 * red + 0.587 * green + 0.114 * blue);
                         grayValues[index] = gray;
 
                         position += 3;
@@ -71,8 +70,7 @@ namespace BrateTro
                 Marshal.Copy(rgbValues, 0, ptr, bytes);
                 original.UnlockBits(bmpData);
 
-                Bitmap newBmp = BuiltGrayBitmap(grayValues, width, height);
-                return newBmp;
+                return BuiltGrayBitmap(grayValues, width, height);
             }
             return null;
         }
