@@ -252,7 +252,7 @@ namespace BrateTro.insertForm
                         else
                             this.radio_edit_female.Checked = true;
                     }
-                    //出生日期可填可不填  T-11485
+                    //出生日期可填可不填
                     if (this.txt_edit_birthday.Text != "")
                     {
                         string birthday = "";
@@ -339,8 +339,6 @@ namespace BrateTro.insertForm
         }
         private string countAge(DateTime birthday)
         {
-            string age = "";
-            bool bigthisYear = true;
             DateTime today = System.DateTime.Now;
             int ageYear = today.Year - birthday.Year;
 
@@ -351,8 +349,7 @@ namespace BrateTro.insertForm
             {
                 ageYear--;
             }
-            age = ageYear.ToString();
-            return age;
+            return ageYear.ToString();
         }
 
         /// <summary>

@@ -14,34 +14,25 @@ namespace BrateTro.insertForm.data.dataConvert
             // type.
             ICollListViewService service = (ICollListViewService)DbService.getEntity("IIrisCollViewService");
 
-            RequestData requestData = new RequestData();
-
             CollListView irisCollView = service.GetCollListViewById(irId);
-            requestData = getRequestDataByIrisCollView(irisCollView);
-
-            return requestData;
+            return getRequestDataByIrisCollView(irisCollView);
         }
 
         private static RequestData getRequestDataByIrisCollView(CollListView irisCollView)
         {
-            RequestData requestData = new RequestData();
-
-            return requestData;
+            return new RequestData();
         }
         private static string pfStr(string pf)
         {
-            string secStr = "";
             // If there is no dot, the index is -1 and Substring throws. Example: "a.b.jpg" gives
             // "a.b".
             int lashPointIndex = pf.LastIndexOf(".");
-            secStr = pf.Substring(0, lashPointIndex);
-            return secStr;
+            return pf.Substring(0, lashPointIndex);
         }
         private static string buildYwsj()
         {
             // A 14-digit local time, running from year to second.
-            string ywsj = DateTime.Now.ToString("yyyyMMddHHmmss");
-            return ywsj;
+            return DateTime.Now.ToString("yyyyMMddHHmmss");
         }
     }
 }
