@@ -14,7 +14,7 @@ using MySql.Data.MySqlClient;
 using Xunit;
 
 /// <summary>
-/// The rules the jobs rest on: the ID number and name checks of step 1 and the edit page, the iris code list that
+/// The rules the screens rest on: the ID number and name checks of step 1 and the edit page, the iris code list that
 /// saving and recognition match against, the server address tab, and the services' answers when the database
 /// fails.
 /// </summary>
